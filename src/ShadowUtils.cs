@@ -9,14 +9,14 @@ public class ShadowUtils
         // because every corner is measured relative to it.
         lightCamera.transform.position = b.center;
         Matrix4x4 m = lightCamera.transform.worldToLocalMatrix;
-        Vector4 v1 = m * new Vector3(b.max.x, b.max.y, b.max.z);
-        Vector4 v2 = m * new Vector3(b.max.x, b.min.y, b.max.z);
-        Vector4 v3 = m * new Vector3(b.max.x, b.max.y, b.min.z);
-        Vector4 v4 = m * new Vector3(b.min.x, b.max.y, b.max.z);
-        Vector4 v5 = m * new Vector3(b.min.x, b.min.y, b.min.z);
-        Vector4 v6 = m * new Vector3(b.min.x, b.max.y, b.min.z);
-        Vector4 v7 = m * new Vector3(b.min.x, b.min.y, b.max.z);
-        Vector4 v8 = m * new Vector3(b.max.x, b.min.y, b.min.z);
+        Vector4 v1 = m.MultiplyPoint3x4(new Vector3(b.max.x, b.max.y, b.max.z));
+        Vector4 v2 = m.MultiplyPoint3x4(new Vector3(b.max.x, b.min.y, b.max.z));
+        Vector4 v3 = m.MultiplyPoint3x4(new Vector3(b.max.x, b.max.y, b.min.z));
+        Vector4 v4 = m.MultiplyPoint3x4(new Vector3(b.min.x, b.max.y, b.max.z));
+        Vector4 v5 = m.MultiplyPoint3x4(new Vector3(b.min.x, b.min.y, b.min.z));
+        Vector4 v6 = m.MultiplyPoint3x4(new Vector3(b.min.x, b.max.y, b.min.z));
+        Vector4 v7 = m.MultiplyPoint3x4(new Vector3(b.min.x, b.min.y, b.max.z));
+        Vector4 v8 = m.MultiplyPoint3x4(new Vector3(b.max.x, b.min.y, b.min.z));
 
         // The list is static and shared between calls, so it is cleared to hold only this call's
         // eight corners.
@@ -48,10 +48,11 @@ public class ShadowUtils
             {
                 zMax = v.z;
             }
-            else if (v.z < zMin)
+            if (v.z < zMin)
             {
                 zMin = v.z;
             }
+        }
 
             if (zMin < 0f)
             {
@@ -68,6 +69,5 @@ public class ShadowUtils
             lightCamera.orthographicSize = yMax;
             lightCamera.nearClipPlane = 0f;
             lightCamera.farClipPlane = Mathf.Abs(zMax);
-        }
     }
 }

@@ -9,6 +9,8 @@ namespace UnityEngine
 	public class Application
 	{
 		public delegate void LogCallback(string condition, string stackTrace, LogType type);
+		public delegate void LowMemoryCallback();
+		public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
 
 		/// <summary>Every Debug message.</summary>
 		public static event LogCallback logMessageReceived;

@@ -43,6 +43,9 @@ namespace UnityEngine
 		}
 
 		public bool isActiveAndEnabled { get { return mEnabled && gameObject.activeInHierarchy; } }
+
+		/// <summary>The engine's own per-frame work of this component (animation).</summary>
+		internal virtual void Tick(float deltaTime) { }
 	}
 
 	public class MonoBehaviour : Behaviour

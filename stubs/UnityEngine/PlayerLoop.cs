@@ -1,6 +1,7 @@
 // Stand-in for the engine's frame loop: the host (or a test) runs each frame with a given delta.
 using System.Collections;
 using System.Collections.Generic;
+using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
@@ -15,7 +16,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// One frame: Time advances, new behaviours Start, then Update, coroutine steps, due Invokes,
-		/// LateUpdate, and the objects given to Destroy go.
+		/// animation, LateUpdate, the enabled cameras render (by depth), OnGUI, and the objects given
+		/// to Destroy go.
 		/// </summary>
 		public static void RunFrame(float deltaTime)
 		{
@@ -39,7 +41,21 @@ namespace UnityEngine
 				sInvokes.Remove(i);
 				if (i.owner) i.owner.Call(i.method);
 			}
+			List<Camera> cameras = new List<Camera>();
+			foreach (GameObject g in sObjects.ToArray())
+			{
+				if (!g.activeInHierarchy) continue;
+				foreach (Component c in g.mComponents.ToArray())
+				{
+					Behaviour b = c as Behaviour;
+					if (b != null && b.enabled) b.Tick(Time.deltaTime);
+					if (b is Camera && b.enabled) cameras.Add((Camera)b);
+				}
+			}
 			Send("LateUpdate");
+			cameras.Sort((a, b) => a.depth.CompareTo(b.depth));
+			foreach (Camera c in cameras) if (c && c.isActiveAndEnabled) c.Render();
+			Send("OnGUI");
 			foreach (Object o in sDestroy.ToArray()) Object.DestroyImmediate(o);
 			sDestroy.Clear();
 		}
@@ -70,6 +86,7 @@ namespace UnityEngine
 			sInvokes.Clear();
 			Time.Reset();
 			Screen.SetResolution(1280, 720, false);
+			SceneManager.SetActiveScene(SceneManager.CreateScene("Main"));
 			Application.isPlaying = false;
 		}
 	}

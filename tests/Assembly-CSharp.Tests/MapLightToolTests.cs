@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class MapLightToolTests
+{
+	public MapLightToolTests() { PlayerLoop.Reset(); }
+
+	[Fact]
+	public void LoadsAppliesAndWritesTheSceneLight()
+	{
+		string trunk = Path.Combine(Path.GetTempPath(), "light-" + Guid.NewGuid().ToString("N"), "project", "trunk");
+		string text = Path.Combine(trunk, "artProject", "Assets", "XResources", "Map", "data_light_map01.text");
+		string lua = Path.Combine(trunk, "UnityApp", "ProjectData", "Scripts", "game", "data", "map", "data_light_map01.lua");
+		Directory.CreateDirectory(Path.GetDirectoryName(text));
+		Directory.CreateDirectory(Path.GetDirectoryName(lua));
+		Application.streamingAssetsPath = Path.Combine(trunk, "artProject", "Assets", "StreamingAssets");
+		SceneManager.SetActiveScene(SceneManager.CreateScene("map01"));
+		List<string> errors = new List<string>();
+		Application.LogCallback log = (message, stack, type) => { if (type == LogType.Error) errors.Add(message); };
+		Application.logMessageReceived += log;
+		FD_MapLightTool tool = new GameObject("light").AddComponent<FD_MapLightTool>();
+		Application.logMessageReceived -= log;
+		Assert.Equal(new[] { text + " is not exist!" }, errors);
+
+		GameObject model = new GameObject("model");
+		model.transform.SetParent(GameObject.Find("EnemyBuild").transform);
+		Material lit = new Material(Shader.Find("FD/Model"));
+		lit.SetColor("g_modellightcolor", Color.white);
+		Material plain = new Material(Shader.Find("FD/Plain"));
+		model.AddComponent<SkinnedMeshRenderer>().materials = new[] { lit, plain };
+		tool.m_kSceneTerrainLightColor = new Color(1f, 0.5f, 0.25f, 1f);
+		tool.m_kSceneTerrainLightAmount = 2f;
+		tool.m_kEnemyBuildLightColor = new Color(0.5f, 0.5f, 0.5f, 1f);
+		tool.m_kEnemyBuildLightAmount = 0.5f;
+		PlayerLoop.RunFrame(0.1f);
+		tool.UpdateInEditorMode();
+		Assert.Equal(new Color(2f, 1f, 0.5f, 2f), Shader.GetGlobalColor("g_sceneterrainlightcolor"));
+		Assert.Equal(new Color(0.25f, 0.25f, 0.25f, 0.5f), lit.GetColor("g_modellightcolor"));
+		Assert.False(plain.HasProperty("g_modellightcolor"));
+
+		tool.WriteDataToFile();
+		Assert.Contains("m_kEnemyBuildLightColor = { r = 0.25, g = 0.25, b = 0.25,},", File.ReadAllText(lua));
+		tool.m_kSceneTerrainLightColor = Color.white;
+		tool.m_kEnemyBuildLightAmount = 0f;
+		tool.LoadDataFromFile();
+		Assert.Equal(0.25f, tool.m_kSceneTerrainLightColor.b, 4);
+		Assert.Equal(0.5f, tool.m_kEnemyBuildLightAmount, 4);
+		Assert.Equal(2f, tool.m_kSceneTerrainLightAmount, 4);
+
+		tool.enabled = false;
+		Assert.Null(GameObject.Find("EnemyBuild"));
+		Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(trunk)), true);
+	}
+}
