@@ -93,6 +93,17 @@ namespace LuaInterface
 			return (byte[])CheckObject(L, pos, typeof(byte[]));
 		}
 
+		public static LuaFunction CheckLuaFunction(IntPtr L, int pos) { return (LuaFunction)CheckRef(L, pos, LuaType.Function); }
+		public static LuaTable CheckLuaTable(IntPtr L, int pos) { return (LuaTable)CheckRef(L, pos, LuaType.Table); }
+
+		static object CheckRef(IntPtr L, int pos, LuaType want)
+		{
+			LuaState s = LuaState.Of(L, out Lua l);
+			LuaType lt = l.Type(pos);
+			if (lt != want && lt != LuaType.Nil) throw Bad(L, pos, want == LuaType.Table ? "table" : "function");
+			return s.ToAny(l, pos);
+		}
+
 		public static Type CheckMonoType(IntPtr L, int pos) { return (Type)CheckObject(L, pos, typeof(Type)); }
 
 		public static object ToObject(IntPtr L, int pos)
@@ -174,6 +185,14 @@ namespace LuaInterface
 				if (!TypeTraits<T>.Check(L, begin + i)) return false;
 			}
 			return true;
+		}
+
+		/// <summary>A delegate of that type, a Lua function or nil.</summary>
+		public static bool CheckDelegateType(Type t, IntPtr L, int pos)
+		{
+			LuaState s = LuaState.Of(L, out Lua l);
+			LuaType lt = l.Type(pos);
+			return lt == LuaType.Nil || lt == LuaType.Function || t.IsInstanceOfType(s.Obj(l, pos));
 		}
 
 		internal static bool Check(Type t, IntPtr L, int pos)

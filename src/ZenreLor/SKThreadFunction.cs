@@ -1,0 +1,7 @@
+namespace ZenreLor
+{
+	public class SKThreadFunction
+	{
+		public delegate void SKThreadVoidDelegate() ;
+	}
+}
