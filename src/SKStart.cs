@@ -8,6 +8,7 @@ public class SKStart : MonoBehaviour {
     DontDestroyOnLoad(gameObject);
     GooglePlaySDK.Init();
 
+    DelegateFactory.Init();
     DelegateProxy.CreateProxy = DelegateFactory.CreateDelegate;
     DelegateProxy.RemoveProxy = DelegateFactory.RemoveDelegate;
     BinderProxy.proxy = LuaBinder.Bind;

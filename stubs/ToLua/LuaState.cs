@@ -101,6 +101,21 @@ return wrap, class, var, function(c, b) base[c] = b end, types, function(m) retu
 			EndClass();
 			EndModule();
 			EndModule();
+			// As in tolua, print goes to the engine's log.
+			lua.LoadString(@"local log, select, tostring, concat = ..., select, tostring, table.concat
+function print(...)
+	local t = {}
+	for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end
+	log(concat(t, '\t'))
+end");
+			Wrap((Func<IntPtr, int>)Print);
+			lua.Call(1, 0);
+		}
+
+		static int Print(IntPtr L)
+		{
+			UnityEngine.Debug.Log(Str(Lua.FromIntPtr(L), 1));
+			return 0;
 		}
 
 		public IntPtr L { get { return lua.Handle; } }

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+using ZenreLor;
+
+public class StartTests : IDisposable
+{
+	const string Main = "function onMessage(s, m) print('msg ' .. s .. ' ' .. m) end\n";
+	readonly List<string> logs = new List<string>();
+	readonly Application.LogCallback log;
+
+	public StartTests()
+	{
+		PlayerLoop.Reset();
+		log = (text, trace, type) => logs.Add(type + " " + text);
+		Application.logMessageReceived += log;
+	}
+
+	public void Dispose()
+	{
+		PlayerLoop.Reset();
+		Application.logMessageReceived -= log;
+	}
+
+	// Starts the game as the player does, with a ProjectData folder holding main.lua when given.
+	static GameObject Start(string mainLua)
+	{
+		string data = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(data + "/Scripts");
+		if (mainLua != null) File.WriteAllText(data + "/Scripts/main.lua", mainLua);
+		Application.dataPath = Application.persistentDataPath = Application.streamingAssetsPath = data;
+		GameObject go = new GameObject("SKStart");
+		go.AddComponent<SKStart>();
+		return go;
+	}
+
+	static ISKScripts Scripts { get { return (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT); } }
+
+	class Counter : SKModule
+	{
+		public int updates, lateUpdates, unregistered;
+		public override void onUpdate(float dtTime, float unscaleDtTime) { updates++; }
+		public override void onLateUpdate(float dtTime, float unscaleDtTime) { lateUpdates++; }
+		public override void onUnregister() { unregistered++; }
+	}
+
+	[Fact]
+	public void StartsRunsRegisteredModulesAndReleasesOnQuit()
+	{
+		Start(Main);
+		Assert.True(GameObject.Find("GooglePlay"));
+		Assert.Contains("Log msg SKApp start", logs);
+		Counter kept = SKObject.sGetObject<Counter>("kept"), gone = SKObject.sGetObject<Counter>("gone");
+		PlayerLoop.RunFrame(0.1f);
+		gone.deleteObject();
+		PlayerLoop.RunFrame(0.1f);
+		PlayerLoop.RunFrame(0.1f);
+		Assert.Equal((3, 3, 0), (kept.updates, kept.lateUpdates, kept.unregistered));
+		Assert.Equal((1, 1), (gone.updates, gone.unregistered));
+		Assert.Null(SKObject.sGetObject("gone"));
+		Directory.CreateDirectory(SKPath.persistentDataPath + "/Scripts/lib");
+		File.WriteAllText(SKPath.persistentDataPath + "/Scripts/lib/util.lua", "return {a = 1}");
+		object[] r = Scripts.doString("return require('lib.util'), function(x) return x + 1 end");
+		Assert.Equal(1.0, ((ISKTable)r[0])["a"]);
+		Assert.Equal(3.0, ((ISKFunction)r[1]).call(2)[0]);
+
+		PlayerLoop.Quit();
+		Assert.Contains("Log msg SKApp release", logs);
+		Assert.Equal(1, kept.unregistered);
+		Assert.Null(SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT));
+		Assert.Null(LuaClient.GetMainState());
+	}
+
+	[Fact]
+	public void StartWithoutMainLuaLogsAndPlayerStillRuns()
+	{
+		Start(null);
+		Assert.Contains(logs, l => l.StartsWith("Error") && l.Contains("main.lua"));
+		Assert.Contains("Error [Game] 脚本初始化失败!!", logs);
+		Assert.False(GameObject.Find("SKPlatformListener"));
+		PlayerLoop.RunFrame(0.1f);
+		PlayerLoop.Quit();
+		Assert.DoesNotContain(logs, l => l.StartsWith("Exception"));
+	}
+
+	[Fact]
+	public void LifecycleFromEngineAndScripts()
+	{
+		GameObject go = Start(Main);
+		PlayerLoop.Pause(true);
+		PlayerLoop.Pause(false);
+		Scripts.doString("local a = ZenreLor.SKApp a.gameInput() a.gameReset() a.gamePause() a.gameResume()");
+		Assert.Equal(new[] { "pause", "resume", "input", "reset", "pause", "resume" },
+			logs.FindAll(l => l.StartsWith("Log msg SKApp ") && !l.EndsWith("start")).ConvertAll(l => l.Substring(14)));
+		object[] r = Scripts.doString("local a = ZenreLor.SKApp local g, b = a.appGameObject, a.behaviour a.behaviour = nil return g, b, a.behaviour");
+		Assert.Same(go, r[0]);
+		Assert.Same(go.GetComponent<SKStart>(), r[1]);
+		Assert.Null(r[2]);
+		Assert.Null(SKApp.behaviour);
+	}
+
+	[Fact]
+	public void LuaFunctionsAsDelegates()
+	{
+		Start("ticks = 0 function tick() ticks = ticks + 1 end function note(a) last = a end function add1(x) return x + 1 end");
+		LuaState L = LuaClient.GetMainState();
+		LuaFunction note = L.GetFunction("note");
+		((Action<int>)DelegateProxy.CreateDelegate(typeof(Action<int>), note))(7);
+		Assert.Equal(7.0, Scripts.doString("return last")[0]);
+		Assert.Equal(5, ((Func<int, int>)DelegateProxy.CreateDelegate(typeof(Func<int, int>), L.GetFunction("add1")))(4));
+		GameObject go = new GameObject("button");
+		((UIEventListener.VoidDelegate)DelegateProxy.CreateDelegate(typeof(UIEventListener.VoidDelegate), note))(go);
+		Assert.Same(go, Scripts.doString("return last")[0]);
+		((DG.Tweening.TweenCallback)DelegateProxy.CreateDelegate(typeof(DG.Tweening.TweenCallback), L.GetFunction("tick")))();
+		Assert.Equal(1.0, Scripts.doString("return ticks")[0]);
+
+		int hits = 0;
+		Action<int> both = (Action<int>)DelegateProxy.CreateDelegate(typeof(Action<int>), note) + (x => hits += x);
+		Action<int> left = (Action<int>)DelegateProxy.RemoveDelegate(both, note);
+		left(2);
+		Assert.Equal(2, hits);
+		Assert.Same(go, Scripts.doString("return last")[0]);
+		Exception e = Assert.Throws<LuaException>(() => DelegateProxy.CreateDelegate(typeof(Action<double>), note));
+		Assert.Contains("System.Action`1[[System.Double", e.Message);
+
+		object[] d = Scripts.doString("return ZenreLor.SKDelegate.New(function(self, x) return self.k + x end, {k = 1})");
+		Assert.Equal(3.0, ((SKDelegate)d[0]).call(2)[0]);
+	}
+
+	[Fact]
+	public void ScriptErrorsAreLoggedAndTheGameGoesOn()
+	{
+		Start("error('boom')");
+		Assert.Contains(logs, l => l.StartsWith("Error") && l.Contains("main.lua:1: boom"));
+		PlayerLoop.Quit();
+
+		Start(Main + "local m = onMessage function onMessage(s, e) if e == 'pause' then error('bad pause') end m(s, e) end");
+		SKApp.gamePause();
+		SKApp.gameResume();
+		Assert.Contains(logs, l => l.StartsWith("Error") && l.Contains("bad pause"));
+		Assert.Contains("Log msg SKApp resume", logs);
+		object[] r = Scripts.doString("return pcall(ZenreLor.SKDelegate.New, 1, 2, 3)");
+		Assert.Equal(false, r[0]);
+		Assert.Contains("invalid arguments to ctor method: ZenreLor.SKDelegate.New", (string)r[1]);
+	}
+}
