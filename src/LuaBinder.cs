@@ -11,10 +11,22 @@ public static class LuaBinder
 		L.BeginModule("ZenreLor");
 		ZenreLor_SKAppWrap.Register(L);
 		ZenreLor_SKDelegateWrap.Register(L);
+		ZenreLor_SKEventManagerWrap.Register(L);
+		ZenreLor_SKEventListenerWrap.Register(L);
+		ZenreLor_SKUtilityWrap.Register(L);
+		ZenreLor_SKAnimationWrap.Register(L);
+		L.BeginEnum(typeof(ZenreLor.SKEventType));
+		L.EndEnum();
 		L.EndModule();
 		L.BeginModule("UnityEngine");
+		L.BeginEnum(typeof(UnityEngine.QueueMode));
+		L.EndEnum();
+		L.BeginEnum(typeof(UnityEngine.PlayMode));
+		L.EndEnum();
 		L.EndModule();
 		L.BeginModule("quicksdk");
+		quicksdk_GameRoleInfoWrap.Register(L);
+		quicksdk_OrderInfoWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
 	}
