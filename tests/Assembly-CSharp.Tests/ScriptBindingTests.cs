@@ -9,27 +9,19 @@ using ZenreLor;
 // Event bus, byte utilities, SDK data and animation, each driven from a Lua script through SKScripts.
 public class ScriptBindingTests : IDisposable
 {
-	readonly string data = Path.Combine(Path.GetTempPath(), "scripts-" + Guid.NewGuid().ToString("N"));
-	readonly SKScripts scripts;
+	readonly ISKScripts scripts;
 
 	public ScriptBindingTests()
 	{
 		PlayerLoop.Reset();
-		Directory.CreateDirectory(data + "/Scripts");
-		File.WriteAllText(data + "/Scripts/main.lua", "E, T, D = ZenreLor.SKEventManager, ZenreLor.SKEventType, ZenreLor.SKDelegate\n");
-		Application.dataPath = Application.persistentDataPath = Application.streamingAssetsPath = data;
-		SKPath.init();
-		BinderProxy.proxy = LuaBinder.Bind;
-		scripts = SKObject.sGetObject<SKScripts>(SKConfig_Module.MODULE_SCTIPT);
-		Assert.True(scripts.init());
+		StartTests.Start("E, T, D = ZenreLor.SKEventManager, ZenreLor.SKEventType, ZenreLor.SKDelegate");
+		scripts = (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT);
 	}
 
 	public void Dispose()
 	{
 		SKEventManager.clear();
-		scripts.clear();
-		SKObject.sClear();
-		Directory.Delete(data, true);
+		PlayerLoop.Reset();
 	}
 
 	object[] Run(string lua) { return scripts.doString(lua); }
@@ -76,14 +68,15 @@ public class ScriptBindingTests : IDisposable
 	[Fact]
 	public void ByteUtilitiesRoundTripInBothOrdersAndHashAndClearHandles()
 	{
-		File.WriteAllText(data + "/abc.txt", "abc");
+		string file = SKPath.persistentDataPath + "/abc.txt";
+		File.WriteAllText(file, "abc");
 		object[] r = Run(@"
 			local U = ZenreLor.SKUtility
 			local be, le = U.getBytes(-1.5, true), U.getBytes(-1.5, false)
 			local lb = U.getBytes((1 << 40) + 1, true)
 			return be[0], le[3], U.getFloat(be, true), U.getFloat(le, false), lb[2], U.getLong(lb, true),
 				U.getShort('\1\2', true), U.getShort('\1\2', false), U.getInt('\0\0\1\2', true), U.getInt('\0\0\1\2', false),
-				U.MD5Encrypt('abc'), U.GetMD5HashFromFile('" + data + @"/abc.txt')");
+				U.MD5Encrypt('abc'), U.GetMD5HashFromFile('" + file + "')");
 		Assert.Equal(new object[] { 191.0, 191.0, -1.5, -1.5, 1.0, (double)((1L << 40) + 1), 258.0, 513.0, 258.0, 33619968.0,
 			"900150983cd24fb0d6963f7d28e17f72", "900150983cd24fb0d6963f7d28e17f72" }, r);
 
