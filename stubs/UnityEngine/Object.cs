@@ -39,6 +39,36 @@ namespace UnityEngine
 			return copy;
 		}
 
+		/// <summary>A copy of a GameObject placed at position and rotation before it wakes.</summary>
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+		{
+			GameObject copy = (GameObject)original.Clone(new Dictionary<Object, Object>());
+			copy.name = original.name + "(Clone)";
+			copy.transform.position = position;
+			copy.transform.rotation = rotation;
+			copy.Wake();
+			return copy;
+		}
+
+		/// <summary>Objects of the type among the active GameObjects and their components.</summary>
+		public static Object[] FindObjectsOfType(System.Type type)
+		{
+			List<Object> list = new List<Object>();
+			foreach (GameObject g in PlayerLoop.sObjects)
+			{
+				if (!g.activeInHierarchy) continue;
+				if (type.IsInstanceOfType(g)) list.Add(g);
+				list.AddRange(g.mComponents.FindAll(c => type.IsInstanceOfType(c)));
+			}
+			return list.ToArray();
+		}
+
+		public static Object FindObjectOfType(System.Type type)
+		{
+			Object[] all = FindObjectsOfType(type);
+			return all.Length > 0 ? all[0] : null;
+		}
+
 		internal virtual Object Clone(Dictionary<Object, Object> map)
 		{
 			Object copy = (Object)MemberwiseClone();

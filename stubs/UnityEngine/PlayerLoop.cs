@@ -77,7 +77,7 @@ namespace UnityEngine
 			Reset();
 		}
 
-		/// <summary>Destroys every object and starts the clock again (for tests).</summary>
+		/// <summary>Destroys every object, forgets unsaved PlayerPrefs and starts the clock again (for tests).</summary>
 		public static void Reset()
 		{
 			foreach (GameObject g in sObjects.ToArray()) if (g.transform.parent == null) Object.DestroyImmediate(g);
@@ -88,6 +88,7 @@ namespace UnityEngine
 			Screen.SetResolution(1280, 720, false);
 			SceneManager.SetActiveScene(SceneManager.CreateScene("Main"));
 			Application.isPlaying = false;
+			PlayerPrefs.Forget();
 		}
 	}
 }
