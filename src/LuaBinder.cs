@@ -11,6 +11,7 @@ public static class LuaBinder
 		L.BeginModule("ZenreLor");
 		ZenreLor_SKAppWrap.Register(L);
 		ZenreLor_SKDelegateWrap.Register(L);
+		ZenreLor_SKDownloadWrap.Register(L);
 		ZenreLor_SKUnityToolsWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("UnityEngine");
