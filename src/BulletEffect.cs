@@ -33,7 +33,41 @@ public class BulletEffect : ActiveEffect
 
     public override void PlayEffectInEditorMode(FD_AnimationEffect kAnimationEffect, Transform kParentTrans, Vector3 kTargetPos, Vector3 kForward, Vector3 kRight)
     {
-    
+        base.PlayEffectInEditorMode(kAnimationEffect, kParentTrans, kTargetPos, kForward, kRight);
+
+        m_iCurveType = kAnimationEffect.m_iCurveType;
+        m_fMoveSpeed = kAnimationEffect.m_fMoveSpeed;
+        m_kTranslateAnimCurve_PosY = kAnimationEffect.m_kTranslateAnimCurve_PosY;
+        m_bDestoryOnMoveEnd = kAnimationEffect.m_bDestoryOnMoveEnd;
+        m_bUseBallisticEffect = kAnimationEffect.m_bUseBallisticEffect;
+        m_kBallisticEffectAssetName = kAnimationEffect.m_kBallisticEffectAssetName;
+        m_kBallisticEffectAssetPath = kAnimationEffect.m_kBallisticEffectAssetPath;
+        m_iBallisticEffectTotalCutOffFrame = kAnimationEffect.m_iBallisticEffectTotalCutOffFrame;
+        m_iBallisticEffectActiveCutOffFrame = kAnimationEffect.m_iBallisticEffectActiveCutOffFrame;
+
+        // The bullet sets out from where its object was placed and covers the distance in whole
+        // frames of m_fMoveSpeed, so the last frame lands on the target.
+        m_kBulletStartPos = m_kEffectGameObject.transform.position;
+        Vector3 kMoveDir = m_kTargetPos - m_kBulletStartPos;
+        m_fMoveDistance = kMoveDir.magnitude;
+        m_iBulletTotalFlyFrame = Mathf.Max(1, Mathf.CeilToInt(m_fMoveDistance / m_fMoveSpeed));
+        m_kFrameMoveDis = kMoveDir / m_iBulletTotalFlyFrame;
+        m_kNextFrameMoveDis = m_kFrameMoveDis;
+        if (m_iCurveType == 1 || m_iCurveType == 2)
+        {
+            m_kNextFrameMoveDis.y = m_kTranslateAnimCurve_PosY.Evaluate(1.0f / m_iBulletTotalFlyFrame) * (m_iCurveType == 2 ? m_fMoveDistance : 1.0f);
+        }
+        m_kEffectGameObject.transform.forward = kMoveDir;
+
+        if (m_bUseBallisticEffect)
+        {
+            // The trail starts at the start point facing the target and stretches along its z.
+            m_kBallisticEffectObj = GameObject.Instantiate(Resources.Load<GameObject>(m_kBallisticEffectAssetPath));
+            m_kBallisticEffectObj.transform.position = m_kBulletStartPos;
+            m_kBallisticEffectObj.transform.forward = kMoveDir;
+            m_kBallisticEffectMat = m_kBallisticEffectObj.GetComponentInChildren<Renderer>().material;
+            m_fBallisticEffectCutOffAlpha = 1f / m_iBallisticEffectTotalCutOffFrame;
+        }
     }
 	
     public int GetBulletActiveFlyFrame()

@@ -96,6 +96,10 @@ public class XYProfilerTools : MonoBehaviour
         // 0.2-second window ends.
         if (!m_bVisible) return;
 
+        totalMemory = SKUnityTools.getTotalAllocatedMemory() / KBSIZE;
+        totalReservedMemory = SKUnityTools.getTotalReservedMemory() / KBSIZE;
+        totalUnusedReservedMemory = SKUnityTools.getTotalUnusedReservedMemory() / KBSIZE;
+
         //最大分配内存
         if (totalMemory > maxMemSize)
             maxMemSize = totalMemory;

@@ -78,7 +78,7 @@ namespace UnityEngine
 		public float speed { get; set; } = 1f;
 		public float length { get { return clip.length; } }
 		public float time { get; set; }
-		public float normalizedTime { get { return time / length; } }
+		public float normalizedTime { get { return time / length; } set { time = value * length; } }
 		public WrapMode wrapMode { get; set; }
 		public int layer { get; set; }
 		public float weight { get; set; }
@@ -96,6 +96,9 @@ namespace UnityEngine
 		public AnimationState this[string name] { get { return mStates.Find(s => s.name == name); } }
 
 		public IEnumerator GetEnumerator() { return mStates.GetEnumerator(); }
+
+		/// <summary>Poses the enabled states at their time; the stand-in has no pose.</summary>
+		public void Sample() { }
 
 		public bool IsPlaying(string name)
 		{

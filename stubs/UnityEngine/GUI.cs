@@ -1,4 +1,4 @@
-// Stand-in for the engine's immediate-mode GUI: nothing is drawn; a button reports a click the host made.
+// Stand-in for the engine's immediate-mode GUI: nothing is drawn; the host reads the texts drawn and clicks buttons.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -35,9 +35,17 @@ namespace UnityEngine
 		/// <summary>The host clicks the button with this label: its next Button call returns true.</summary>
 		public static void Click(string label) { sClicks.Add(label); }
 
-		public static bool Button(string text, params GUILayoutOption[] options) { return sClicks.Remove(text); }
+		/// <summary>The texts of the buttons and labels the last OnGUI drew, in order (for the host).</summary>
+		public static List<string> drawn { get; } = new List<string>();
 
-		public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { }
+		public static bool Button(string text, params GUILayoutOption[] options)
+		{
+			drawn.Add(text);
+			return sClicks.Remove(text);
+		}
+
+		public static void Label(string text, params GUILayoutOption[] options) { drawn.Add(text); }
+		public static void Label(string text, GUIStyle style, params GUILayoutOption[] options) { drawn.Add(text); }
 		public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
 		public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
 		public static void BeginHorizontal(params GUILayoutOption[] options) { }

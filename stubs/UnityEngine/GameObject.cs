@@ -92,6 +92,8 @@ namespace UnityEngine
 			return all.Length > 0 ? all[0] : null;
 		}
 
+		public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
+
 		public Component[] GetComponentsInChildren(Type t, bool includeInactive)
 		{
 			List<Component> list = new List<Component>();

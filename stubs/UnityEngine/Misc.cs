@@ -12,6 +12,9 @@ namespace UnityEngine
 	{
 		public delegate void PCMReaderCallback(float[] data);
 		public delegate void PCMSetPositionCallback(int position);
+
+		/// <summary>The host gives a clip its length in seconds.</summary>
+		public float length { get; set; }
 	}
 
 	public class RectOffset { }

@@ -55,6 +55,7 @@ namespace UnityEngine
 			Send("LateUpdate");
 			cameras.Sort((a, b) => a.depth.CompareTo(b.depth));
 			foreach (Camera c in cameras) if (c && c.isActiveAndEnabled) c.Render();
+			GUILayout.drawn.Clear();
 			Send("OnGUI");
 			foreach (Object o in sDestroy.ToArray()) Object.DestroyImmediate(o);
 			sDestroy.Clear();

@@ -151,6 +151,7 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public Material[] materials { get; set; } = new Material[0];
+		public Material material { get { return materials[0]; } }
 	}
 
 	public class MeshRenderer : Renderer { }

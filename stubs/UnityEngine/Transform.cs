@@ -81,6 +81,8 @@ namespace UnityEngine
 			set { rotation = Quaternion.LookRotation(value); }
 		}
 
+		public Vector3 right { get { return rotation * new Vector3(1f, 0f, 0f); } }
+
 		public Vector3 InverseTransformPoint(Vector3 position) { return worldToLocalMatrix.MultiplyPoint3x4(position); }
 
 		/// <summary>A child by name, or a path of names such as "a/b".</summary>
