@@ -17,6 +17,8 @@ public static class LuaBinder
 		ZenreLor_SKAnimationWrap.Register(L);
 		L.BeginEnum(typeof(ZenreLor.SKEventType));
 		L.EndEnum();
+		ZenreLor_SKDownloadWrap.Register(L);
+		ZenreLor_SKUnityToolsWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("UnityEngine");
 		L.BeginEnum(typeof(UnityEngine.QueueMode));
