@@ -10,6 +10,8 @@ namespace UnityEngine
 		public static string externalStorageDirectory = "/sdcard";
 		public static string packageName = "com.zenrelor.game";
 		public static int versionCode = 1;
+		/// <summary>Billing's answer to BuyGold; only a test's own call sets it otherwise.</summary>
+		public static string billingAnswer = "fail:unpaid";
 	}
 
 	public class AndroidJavaObject : IDisposable
@@ -38,9 +40,9 @@ namespace UnityEngine
 				case "android.content.pm.PackageManager.getPackageInfo": return new AndroidJavaObject("android.content.pm.PackageInfo");
 				case "android.content.pm.PackageInfo.versionCode": return AndroidDevice.versionCode;
 				case "android.app.Activity.BuyGold":
-					// Billing answers unpaid, by message to the SDK object as the device does.
+					// Billing answers by message to the SDK object, as the device does.
 					GameObject sdk = GameObject.Find("GooglePlay");
-					if (sdk) sdk.SendMessage("OnBuyResult", "fail:unpaid");
+					if (sdk) sdk.SendMessage("OnBuyResult", AndroidDevice.billingAnswer);
 					return null;
 			}
 			throw new Exception("java member not found: " + mClassName + "." + member);
