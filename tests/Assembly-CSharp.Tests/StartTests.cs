@@ -26,7 +26,7 @@ public class StartTests : IDisposable
 	}
 
 	// Starts the game as the player does, with a ProjectData folder holding main.lua when given.
-	static GameObject Start(string mainLua)
+	internal static GameObject Start(string mainLua)
 	{
 		string data = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(data + "/Scripts");
@@ -37,7 +37,7 @@ public class StartTests : IDisposable
 		return go;
 	}
 
-	static ISKScripts Scripts { get { return (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT); } }
+	internal static ISKScripts Scripts { get { return (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT); } }
 
 	class Counter : SKModule
 	{
