@@ -37,7 +37,7 @@ public class StartTests : IDisposable
 		return go;
 	}
 
-	static ISKScripts Scripts { get { return (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT); } }
+	internal static ISKScripts Scripts { get { return (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT); } }
 
 	class Counter : SKModule
 	{
