@@ -11,8 +11,11 @@ public static class LuaBinder
 		L.BeginModule("ZenreLor");
 		ZenreLor_SKAppWrap.Register(L);
 		ZenreLor_SKDelegateWrap.Register(L);
+		ZenreLor_SKAssetWrap.Register(L);
+		ZenreLor_SKAssetsFileHeaderWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("UnityEngine");
+		UnityEngine_AssetBundleCreateRequestWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("quicksdk");
 		L.EndModule();

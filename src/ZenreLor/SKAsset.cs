@@ -204,7 +204,7 @@ namespace ZenreLor
                     type = typeof(UnityEngine.Object);
                 }
 
-                SKAssetsRequest request = new SKAssetsRequest(mAssetObject.LoadAllAssetsAsync(type));
+                SKAssetsRequest request = new SKAssetsRequest(mAssetObject.LoadAllAssetsAsync(type), true);
                 request.callAction = (r) =>
                 {
                     UnityEngine.Object[] os = r.asset as UnityEngine.Object[];
@@ -269,7 +269,7 @@ namespace ZenreLor
                     type = typeof(UnityEngine.Object);
                 }
 
-                SKAssetsRequest request = new SKAssetsRequest(mAssetObject.LoadAssetWithSubAssetsAsync(name, type));
+                SKAssetsRequest request = new SKAssetsRequest(mAssetObject.LoadAssetWithSubAssetsAsync(name, type), true);
                 request.callAction = (r) =>
                 {
                     UnityEngine.Object[] os = r.asset as UnityEngine.Object[];

@@ -15,9 +15,7 @@ namespace ZenreLor
     private string ASSETS_ROOT_PATH = SKPath.persistentDataPath + "/Assets/";
     private string ASSETS_STREAMING_PATH = SKPath.streamingAssetsPath + "/Assets/";
     private AssetBundleManifest mAssetBundleManifest;
-    private int mCashAssetsCount;
     private System.Collections.Hashtable mCachedAssets = new Hashtable();
-    private List<SKAsset> mCashAssetsList = new List<SKAsset>();
     //-----------------------------------------------------------------------------
     public SKAssetManager() { }
     //-----------------------------------------------------------------------------
@@ -29,7 +27,7 @@ namespace ZenreLor
     }
     public void init(string manifestName)
     {
-      if (SKPlatform.targetPlatform == Platform.ANDROID)
+      if (SKPlatform.targetPlatform == SKPlatform.PlatformName.Android)
       {
         // Android builds read shipped bundles from inside the application package, so the
         // streaming path is pointed at its assets folder under dataPath.
@@ -189,6 +187,7 @@ namespace ZenreLor
         for (int i = 0; i < rDependFiles.Length; i++)
         {
           request.Add(createAssetAsync(rDependFiles[i]));
+          asset.mDependAssets.Add(mCachedAssets[rDependFiles[i]] as SKAsset);
         }
       }
 
@@ -218,17 +217,16 @@ namespace ZenreLor
       }
     }
 
-    private IEnumerator _lookupAssetRequestAndLoadRes(ISKAssetsRequest request, string resName, SKDelegate call)
+    private IEnumerator _lookupAssetRequestAndLoadRes(ISKAssetsRequest request, ISKAsset asset, string resName, SKDelegate call)
     {
       while (!request.isDone)
       {
         yield return null;
       }
 
-      // If the result is not an ISKAsset, the sub-asset load is skipped. The callback then gets a
-      // null asset and the outer request's result.
-      ISKAsset asset = request.asset as ISKAsset;
-      if (asset != null)
+      // If the bundle did not load, the sub-asset load is skipped. The callback then gets the
+      // asset and the outer request's result, the bundle.
+      if (asset.isValid())
       {
         request = asset.loadAssetWithSubAssetsAsync(resName);
         while (!request.isDone)
@@ -245,13 +243,13 @@ namespace ZenreLor
     public ISKAssetsRequest createAssetAsync(string fileName, SKDelegate call)
     {
       // With no manifest or no name, the callback is called with no arguments.
-      if (mAssetBundleManifest == null && call != null)
+      if (mAssetBundleManifest == null || string.IsNullOrEmpty(fileName))
       {
-        call.call();
-      }
-      if (string.IsNullOrEmpty(fileName) && call != null)
-      {
-        call.call();
+        if (call != null)
+        {
+          call.call();
+        }
+        return null;
       }
 
       SKAsset asset = mCachedAssets[fileName] as SKAsset;
@@ -260,9 +258,13 @@ namespace ZenreLor
         // Every call that finds an existing entry adds one reference, even when the bundle is
         // already loaded. The caller owns that reference.
         asset.increaseRef();
-        if (asset.isValid() && call != null)
+        if (asset.isValid())
         {
-          call.call(asset);
+          if (call != null)
+          {
+            call.call(asset);
+          }
+          return new SKAssetsRequest(asset.mAssetObject);
         }
         else if (asset.mRequest != null)
         {
@@ -296,7 +298,7 @@ namespace ZenreLor
     public void createAssetAsync(string fileName, string resName, SKDelegate call)
     {
       ISKAssetsRequest request = createAssetAsync(fileName, null);
-      SKApp.behaviour.StartCoroutine(_lookupAssetRequestAndLoadRes(request, resName, call));
+      SKApp.behaviour.StartCoroutine(_lookupAssetRequestAndLoadRes(request, mCachedAssets[fileName] as ISKAsset, resName, call));
     }
 
     //-----------------------------------------------------------------------------
@@ -346,9 +348,8 @@ namespace ZenreLor
     {
       // Only entries with no references are unloaded. The flag passed to SKAsset.unload is true
       // here and false in clearAssetsCachedObjects.
-      for (int i = 0; i < mCashAssetsCount; i++)
+      foreach (SKAsset asset in mCachedAssets.Values)
       {
-        SKAsset asset = mCashAssetsList[i];
         if (asset != null && asset.getRef() <= 0)
         {
           asset.unload(true);
@@ -357,9 +358,8 @@ namespace ZenreLor
     }
     public void clearAssetsCachedObjects()
     {
-      for (int i = 0; i < mCashAssetsCount; i++)
+      foreach (SKAsset asset in mCachedAssets.Values)
       {
-        SKAsset asset = mCashAssetsList[i];
         if (asset != null && asset.getRef() <= 0)
         {
           asset.unload(false);
@@ -382,9 +382,8 @@ namespace ZenreLor
 
       // Sorts entries into three groups: referenced, unreferenced but still holding a bundle, and
       // unreferenced with no bundle. Unlike the clear methods, this loop assumes no null entries.
-      for (int i = 0; i < mCashAssetsCount; i++)
+      foreach (SKAsset asset in mCachedAssets.Values)
       {
-        SKAsset asset = mCashAssetsList[i];
         if (asset.getRef() > 0)
         {
           L1 += "|| 引用: <color=#00ffff><b>" + asset.getRef() + "</b></color>" + " || 资源名:<color=#ffaa00><b>" + asset.mAssetKey + "</b></color>\n";

@@ -322,13 +322,49 @@ namespace ZenreLor
       }
       return false;
     }
+    /// <summary>
+    /// Opens the package file, or creates it with a new header, and reads each file's header;
+    /// a header's offset is where its data starts.
+    /// </summary>
     public bool initFile(string fileName)
     {
+      mPackageFilePath = fileName;
+      mAssetsHeader = new Hashtable();
+      mFileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+      if (mFileStream.Length == 0)
+      {
+        mFileHeader = new SKAssetsPackageFileHeader();
+        SKAssetsPackageFileHeader.Serialize(mFileStream, mFileHeader);
+        return true;
+      }
+      mFileHeader = SKAssetsPackageFileHeader.DeSerialize(mFileStream);
+      while (mFileStream.Position < mFileStream.Length)
+      {
+        SKAssetsFileHeader header = SKAssetsFileHeader.DeSerialize(mFileStream);
+        if (header == null)
+        {
+          return false;
+        }
+        header.offset = mFileStream.Position;
+        header.packager = this;
+        header.location = SKAssetsFileHeader._FileLocation._Location_Pakager;
+        mAssetsHeader[header.fileName] = header;
+        mFileStream.Seek(header.fileSize, SeekOrigin.Current);
+      }
       return true;
     }
 
     public void addFile(SKAssetsFileHeader header, byte[] fileData)
     {
+      mFileStream.Seek(0, SeekOrigin.End);
+      header.fileSize = fileData.Length;
+      SKAssetsFileHeader.Serialize(mFileStream, header);
+      header.offset = mFileStream.Position;
+      header.packager = this;
+      header.location = SKAssetsFileHeader._FileLocation._Location_Pakager;
+      mFileStream.Write(SKAssetsFileHeader.codeAssets(fileData), 0, fileData.Length);
+      mFileStream.Flush();
+      mAssetsHeader[header.fileName] = header;
     }
 
     public SKAssetsFileHeader getFileHeader(string fileName)

@@ -12,6 +12,7 @@ namespace UnityEngine
 		internal static readonly List<Object> sDestroy = new List<Object>();
 		internal static readonly List<(MonoBehaviour owner, IEnumerator routine, int frame)> sRoutines = new List<(MonoBehaviour, IEnumerator, int)>();
 		internal static int sFrame;
+		internal static readonly List<AsyncOperation> sOperations = new List<AsyncOperation>();
 		internal static readonly List<(float due, MonoBehaviour owner, string method)> sInvokes = new List<(float, MonoBehaviour, string)>();
 
 		/// <summary>
@@ -24,6 +25,7 @@ namespace UnityEngine
 			Application.isPlaying = true;
 			Time.Advance(deltaTime);
 			sFrame++;
+			foreach (AsyncOperation op in sOperations.ToArray()) { sOperations.Remove(op); op.Complete(); }
 			foreach (MonoBehaviour b in sBehaviours.ToArray())
 			{
 				if (b && !b.mStarted && b.isActiveAndEnabled)
@@ -84,6 +86,7 @@ namespace UnityEngine
 			sDestroy.Clear();
 			sRoutines.Clear();
 			sInvokes.Clear();
+			sOperations.Clear();
 			Time.Reset();
 			Screen.SetResolution(1280, 720, false);
 			SceneManager.SetActiveScene(SceneManager.CreateScene("Main"));

@@ -1,0 +1,108 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+using ZenreLor;
+
+public class AssetTests : IDisposable
+{
+	class Host : MonoBehaviour { }
+
+	readonly string dir = Path.Combine(Path.GetTempPath(), "assets-" + Guid.NewGuid().ToString("N"));
+	readonly ISKScripts scripts;
+	readonly SKAssetManager manager;
+
+	// Starts the app as SKStart does, with persistent data in a temp folder and the sample bundles
+	// of example/ProjectData as the shipped (streaming) copies; the manager is registered under the
+	// manifest bundle's name.
+	public AssetTests()
+	{
+		PlayerLoop.Reset();
+		SKObject.sClear();
+		string root = AppContext.BaseDirectory;
+		while (!File.Exists(Path.Combine(root, "Game.slnx"))) root = Path.GetDirectoryName(root);
+		Directory.CreateDirectory(dir + "/Scripts");
+		File.WriteAllText(dir + "/Scripts/main.lua", "function onMessage(...) msg = {...} end");
+		Application.dataPath = Application.persistentDataPath = dir;
+		Application.streamingAssetsPath = Path.Combine(root, "example/ProjectData");
+		BinderProxy.proxy = LuaBinder.Bind;
+		SKApp.gameInit(new GameObject("app").AddComponent<Host>(), SKPlatform.PlatformName.Window);
+		scripts = (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT);
+		manager = SKObject.sGetObject<SKAssetManager>("Assets");
+	}
+
+	public void Dispose()
+	{
+		scripts.clear();
+		SKObject.sClear();
+		PlayerLoop.Reset();
+	}
+
+	static string Text(object asset) { return ((TextAsset)asset).text; }
+
+	[Fact]
+	public void ManagerLoadsBundlesWithDependenciesAndUnloadsUnusedOnes()
+	{
+		string log = string.Empty;
+		Application.logMessageReceived += (text, trace, type) => log += text;
+		SKAsset hero = (SKAsset)manager.createAsset("hero");
+		SKAsset common = hero.mDependAssets[0];
+		Assert.Same(common, manager.createAsset("common"));
+		Assert.Equal((1, 1), (hero.getRef(), common.getRef()));
+		Assert.Equal("name: hero\nlevel: 1", Text(hero.loadAsset("hero")));
+		Assert.Equal("hello", Text(common.loadAsset("greeting")));
+		Assert.False(manager.createAsset("missing").isValid());
+		Assert.Equal(2, manager.createAssets(new[] { "hero", "common" }, true).Length);
+
+		hero.release();
+		Assert.Equal((0, 0), (hero.getRef(), common.getRef()));
+		manager.clearAssetsCachedObjects();
+		Assert.True(hero.isValid());
+		manager.dump();
+		Assert.Contains("使用中的 assets  (1)", log);
+		Assert.Contains("未使用但合法的 assets (2)", log);
+		manager.clearUnusedAssets();
+		Assert.False(hero.isValid() || common.isValid());
+		manager.dump();
+		Assert.Contains("曾经使用过的 assets (2)", log);
+	}
+
+	[Fact]
+	public void PersistentCopyWinsOverTheShippedOne()
+	{
+		Directory.CreateDirectory(dir + "/Assets");
+		File.WriteAllText(dir + "/Assets/common", "--- greeting\nupdated");
+		Assert.Equal("updated", Text(manager.createAsset("common").loadAsset("greeting")));
+	}
+
+	[Fact]
+	public void ManagerLoadsAsyncAndCallsBackOnALaterFrame()
+	{
+		SKDelegate call = (SKDelegate)scripts.doString("got = {} return ZenreLor.SKDelegate.New(function(...) got[#got + 1] = {...} end)")[0];
+		ISKAssetsRequest request = manager.createAssetAsync("hero");
+		Assert.Same(request, manager.createAssetAsync("hero", call));
+		manager.createAssetAsync("hero", "skill", call);
+		manager.createAssetsAsync(new[] { "common", "hero" }, call);
+		Assert.Null(manager.createAssetAsync("", call));
+		Assert.False(request.isDone);
+
+		PlayerLoop.RunFrame(0.1f);
+		Assert.True(request.isDone);
+		object[] got = scripts.doString("return #got, got[2][1], got[3][1], got[3][2]");
+		SKAsset hero = (SKAsset)got[1], common = (SKAsset)got[2];
+		Assert.Equal((3.0, "hero", "common", 3), (got[0], hero.mAssetKey, common.mAssetKey, hero.getRef()));
+		Assert.Same(common, hero.mDependAssets[0]);
+		Assert.Same(hero, got[3]);
+
+		PlayerLoop.RunFrame(0.1f);
+		got = scripts.doString("return #got, got[4][1], got[4][2]");
+		Assert.Equal((4.0, hero), (got[0], got[1]));
+		Assert.Equal("fire", Text(((UnityEngine.Object[])got[2])[0]));
+		Assert.True(manager.createAssetAsync("hero", call).isDone);
+		Assert.Null(hero.mRequest);
+		Assert.Equal(5.0, scripts.doString("return #got")[0]);
+
+		for (int i = 0; i < 4; i++) hero.release();
+		Assert.Equal((0, 0), (hero.getRef(), common.getRef()));
+	}
+}
