@@ -376,7 +376,7 @@ namespace ZenreLor
       {
         ret = mNextFile.getFileHeader(fileName);
       }
-      if (ret == null && mAssetsHeader != null)
+      if ((ret == null || ret.packager == null) && mAssetsHeader != null)
       {
         ret = (SKAssetsFileHeader)mAssetsHeader[fileName];
       }
@@ -416,7 +416,7 @@ namespace ZenreLor
         return null;
       }
 
-      return getFile(header.offset, (int)header.fileSize);
+      return (header.packager ?? this).getFile(header.offset, (int)header.fileSize);
     }
 
     private byte[] getFile(long offset, int count)

@@ -105,4 +105,42 @@ public class AssetTests : IDisposable
 		for (int i = 0; i < 4; i++) hero.release();
 		Assert.Equal((0, 0), (hero.getRef(), common.getRef()));
 	}
+
+	[Fact]
+	public void AssetLoadsSyncAndAsyncFromBundleAndCache()
+	{
+		SKAsset hero = (SKAsset)manager.createAsset("hero");
+		UnityEngine.Object skill = hero.loadAsset("skill");
+		Assert.Equal("fire", Text(skill));
+		Assert.Same(skill, hero.loadAsset("skill", typeof(TextAsset)));
+		Assert.Equal(2, hero.loadAllAssets().Length);
+		Assert.Single(hero.loadAssetWithSubAssets("hero"));
+
+		hero.unload(false);
+		ISKAssetsRequest one = hero.loadAssetAsync("skill"), all = hero.loadAllAssetsAsync(), sub = hero.loadAssetWithSubAssetsAsync("hero");
+		Assert.False(one.isDone || all.isDone || sub.isDone);
+		PlayerLoop.RunFrame(0.1f);
+		Assert.Equal("fire", Text(one.asset));
+		Assert.Equal((2, 1), (((UnityEngine.Object[])all.asset).Length, ((UnityEngine.Object[])sub.asset).Length));
+		ISKAssetsRequest cached = hero.loadAssetAsync("skill");
+		Assert.True(cached.isDone);
+		Assert.Same(one.asset, cached.asset);
+
+		hero.unload(true);
+		Assert.False(hero.isValid());
+		Assert.True(skill == null);
+		Assert.Null(hero.loadAsset("skill"));
+	}
+
+	[Fact]
+	public void ScriptsReachAssetsAndBundleRequestsThroughBindings()
+	{
+		SKAsset hero = (SKAsset)manager.createAsset("hero");
+		scripts.postMessage("asset", hero);
+		object[] r = scripts.doString(@"local a = msg[2]
+			local request = UnityEngine.AssetBundleCreateRequest.New()
+			return a:increaseRef(), a:isValid(), a:loadAsset('skill'), a:loadAllAssets().Length, a.mAssetKey,
+				request.assetBundle, ZenreLor.SKAsset.New():isValid()");
+		Assert.Equal(new object[] { 2.0, true, hero.loadAsset("skill"), 2.0, "hero", null, false }, r);
+	}
 }
