@@ -13,6 +13,8 @@ public static class LuaBinder
 		ZenreLor_SKDelegateWrap.Register(L);
 		ZenreLor_SKAssetWrap.Register(L);
 		ZenreLor_SKAssetsFileHeaderWrap.Register(L);
+		ZenreLor_SKDownloadWrap.Register(L);
+		ZenreLor_SKUnityToolsWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("UnityEngine");
 		UnityEngine_AssetBundleCreateRequestWrap.Register(L);
