@@ -1,28 +1,23 @@
 using System;
 using System.IO;
 using System.Text;
-using LuaInterface;
 using UnityEngine;
 using Xunit;
 using ZenreLor;
 
 public class AssetPackageTests : IDisposable
 {
-	readonly string dir = Path.Combine(Path.GetTempPath(), "packages-" + Guid.NewGuid().ToString("N"));
+	readonly string dir;
 
 	public AssetPackageTests()
 	{
 		PlayerLoop.Reset();
-		SKObject.sClear();
-		Directory.CreateDirectory(dir + "/Scripts");
-		File.WriteAllText(dir + "/Scripts/main.lua", "function onMessage(...) msg = {...} end");
-		Application.dataPath = Application.persistentDataPath = Application.streamingAssetsPath = dir;
-		SKPath.init();
+		StartTests.Start("function onMessage(...) msg = {...} end");
+		dir = SKPath.persistentDataPath;
 	}
 
 	public void Dispose()
 	{
-		SKObject.sClear();
 		PlayerLoop.Reset();
 	}
 
@@ -108,9 +103,7 @@ public class AssetPackageTests : IDisposable
 	[Fact]
 	public void ScriptsReachFileHeadersThroughTheirBinding()
 	{
-		BinderProxy.proxy = LuaBinder.Bind;
-		SKScripts scripts = SKObject.sGetObject<SKScripts>(SKConfig_Module.MODULE_SCTIPT);
-		scripts.init();
+		ISKScripts scripts = StartTests.Scripts;
 		MemoryStream stream = new MemoryStream();
 		SKAssetsFileHeader.Serialize(stream, Header("hero", "common"));
 		scripts.postMessage("header", stream.ToArray());
@@ -119,7 +112,6 @@ public class AssetPackageTests : IDisposable
 			made.fileName = 'x'
 			return h.fileName, h.depends[0], made.fileName, ZenreLor.SKAssetsFileHeader.DeSerialize('bad!'),
 				ZenreLor.SKAssetsFileHeader.codeAssets('abc')");
-		scripts.clear();
 		Assert.Equal(new object[] { "hero", "common", "x", null }, r[..4]);
 		Assert.Equal(Bytes("abc"), r[4]);
 	}

@@ -6,35 +6,28 @@ using ZenreLor;
 
 public class AssetTests : IDisposable
 {
-	class Host : MonoBehaviour { }
-
-	readonly string dir = Path.Combine(Path.GetTempPath(), "assets-" + Guid.NewGuid().ToString("N"));
+	readonly string dir;
 	readonly ISKScripts scripts;
 	readonly SKAssetManager manager;
 
-	// Starts the app as SKStart does, with persistent data in a temp folder and the sample bundles
-	// of example/ProjectData as the shipped (streaming) copies; the manager is registered under the
-	// manifest bundle's name.
+	// Starts the game; the sample bundles of example/ProjectData are the shipped (streaming) copies
+	// as on a desktop, persistent data is the start's temp folder, and the manager is registered
+	// under the manifest bundle's name.
 	public AssetTests()
 	{
 		PlayerLoop.Reset();
-		SKObject.sClear();
+		StartTests.Start("function onMessage(...) msg = {...} end");
 		string root = AppContext.BaseDirectory;
 		while (!File.Exists(Path.Combine(root, "Game.slnx"))) root = Path.GetDirectoryName(root);
-		Directory.CreateDirectory(dir + "/Scripts");
-		File.WriteAllText(dir + "/Scripts/main.lua", "function onMessage(...) msg = {...} end");
-		Application.dataPath = Application.persistentDataPath = dir;
-		Application.streamingAssetsPath = Path.Combine(root, "example/ProjectData");
-		BinderProxy.proxy = LuaBinder.Bind;
-		SKApp.gameInit(new GameObject("app").AddComponent<Host>(), SKPlatform.PlatformName.Window);
-		scripts = (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT);
+		SKPlatform.setTargetPlatform(SKPlatform.PlatformName.Window);
+		SKPath.streamingAssetsPath = Path.Combine(root, "example/ProjectData");
+		dir = SKPath.persistentDataPath;
+		scripts = StartTests.Scripts;
 		manager = SKObject.sGetObject<SKAssetManager>("Assets");
 	}
 
 	public void Dispose()
 	{
-		scripts.clear();
-		SKObject.sClear();
 		PlayerLoop.Reset();
 	}
 
@@ -44,7 +37,8 @@ public class AssetTests : IDisposable
 	public void ManagerLoadsBundlesWithDependenciesAndUnloadsUnusedOnes()
 	{
 		string log = string.Empty;
-		Application.logMessageReceived += (text, trace, type) => log += text;
+		Application.LogCallback onLog = (text, trace, type) => log += text;
+		Application.logMessageReceived += onLog;
 		SKAsset hero = (SKAsset)manager.createAsset("hero");
 		SKAsset common = hero.mDependAssets[0];
 		Assert.Same(common, manager.createAsset("common"));
@@ -64,6 +58,7 @@ public class AssetTests : IDisposable
 		manager.clearUnusedAssets();
 		Assert.False(hero.isValid() || common.isValid());
 		manager.dump();
+		Application.logMessageReceived -= onLog;
 		Assert.Contains("曾经使用过的 assets (2)", log);
 	}
 
@@ -130,6 +125,17 @@ public class AssetTests : IDisposable
 		Assert.False(hero.isValid());
 		Assert.True(skill == null);
 		Assert.Null(hero.loadAsset("skill"));
+	}
+
+	[Fact]
+	public void ReleaserReleasesItsAssetWhenItsObjectIsDestroyed()
+	{
+		SKAsset hero = (SKAsset)manager.createAsset("hero"), common = hero.mDependAssets[0];
+		SKAssetReleaser.autoRelease(hero);
+		UnityEngine.Object.Destroy(GameObject.Find("assetReleaser"));
+		Assert.Equal(1, hero.getRef());
+		PlayerLoop.RunFrame(0.1f);
+		Assert.Equal((0, 0), (hero.getRef(), common.getRef()));
 	}
 
 	[Fact]
