@@ -17,6 +17,8 @@ public static class LuaBinder
 		ZenreLor_SKAnimationWrap.Register(L);
 		L.BeginEnum(typeof(ZenreLor.SKEventType));
 		L.EndEnum();
+		ZenreLor_SKAssetWrap.Register(L);
+		ZenreLor_SKAssetsFileHeaderWrap.Register(L);
 		ZenreLor_SKDownloadWrap.Register(L);
 		ZenreLor_SKUnityToolsWrap.Register(L);
 		L.EndModule();
@@ -25,6 +27,7 @@ public static class LuaBinder
 		L.EndEnum();
 		L.BeginEnum(typeof(UnityEngine.PlayMode));
 		L.EndEnum();
+		UnityEngine_AssetBundleCreateRequestWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("quicksdk");
 		quicksdk_GameRoleInfoWrap.Register(L);

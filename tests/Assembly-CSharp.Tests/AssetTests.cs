@@ -1,0 +1,152 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+using ZenreLor;
+
+public class AssetTests : IDisposable
+{
+	readonly string dir;
+	readonly ISKScripts scripts;
+	readonly SKAssetManager manager;
+
+	// Starts the game; the sample bundles of example/ProjectData are the shipped (streaming) copies
+	// as on a desktop, persistent data is the start's temp folder, and the manager is registered
+	// under the manifest bundle's name.
+	public AssetTests()
+	{
+		PlayerLoop.Reset();
+		StartTests.Start("function onMessage(...) msg = {...} end");
+		string root = AppContext.BaseDirectory;
+		while (!File.Exists(Path.Combine(root, "Game.slnx"))) root = Path.GetDirectoryName(root);
+		SKPlatform.setTargetPlatform(SKPlatform.PlatformName.Window);
+		SKPath.streamingAssetsPath = Path.Combine(root, "example/ProjectData");
+		dir = SKPath.persistentDataPath;
+		scripts = StartTests.Scripts;
+		manager = SKObject.sGetObject<SKAssetManager>("Assets");
+	}
+
+	public void Dispose()
+	{
+		PlayerLoop.Reset();
+	}
+
+	static string Text(object asset) { return ((TextAsset)asset).text; }
+
+	[Fact]
+	public void ManagerLoadsBundlesWithDependenciesAndUnloadsUnusedOnes()
+	{
+		string log = string.Empty;
+		Application.LogCallback onLog = (text, trace, type) => log += text;
+		Application.logMessageReceived += onLog;
+		SKAsset hero = (SKAsset)manager.createAsset("hero");
+		SKAsset common = hero.mDependAssets[0];
+		Assert.Same(common, manager.createAsset("common"));
+		Assert.Equal((1, 1), (hero.getRef(), common.getRef()));
+		Assert.Equal("name: hero\nlevel: 1", Text(hero.loadAsset("hero")));
+		Assert.Equal("hello", Text(common.loadAsset("greeting")));
+		Assert.False(manager.createAsset("missing").isValid());
+		Assert.Equal(2, manager.createAssets(new[] { "hero", "common" }, true).Length);
+
+		hero.release();
+		Assert.Equal((0, 0), (hero.getRef(), common.getRef()));
+		manager.clearAssetsCachedObjects();
+		Assert.True(hero.isValid());
+		manager.dump();
+		Assert.Contains("使用中的 assets  (1)", log);
+		Assert.Contains("未使用但合法的 assets (2)", log);
+		manager.clearUnusedAssets();
+		Assert.False(hero.isValid() || common.isValid());
+		manager.dump();
+		Application.logMessageReceived -= onLog;
+		Assert.Contains("曾经使用过的 assets (2)", log);
+	}
+
+	[Fact]
+	public void PersistentCopyWinsOverTheShippedOne()
+	{
+		Directory.CreateDirectory(dir + "/Assets");
+		File.WriteAllText(dir + "/Assets/common", "--- greeting\nupdated");
+		Assert.Equal("updated", Text(manager.createAsset("common").loadAsset("greeting")));
+	}
+
+	[Fact]
+	public void ManagerLoadsAsyncAndCallsBackOnALaterFrame()
+	{
+		SKDelegate call = (SKDelegate)scripts.doString("got = {} return ZenreLor.SKDelegate.New(function(...) got[#got + 1] = {...} end)")[0];
+		ISKAssetsRequest request = manager.createAssetAsync("hero");
+		Assert.Same(request, manager.createAssetAsync("hero", call));
+		manager.createAssetAsync("hero", "skill", call);
+		manager.createAssetsAsync(new[] { "common", "hero" }, call);
+		Assert.Null(manager.createAssetAsync("", call));
+		Assert.False(request.isDone);
+
+		PlayerLoop.RunFrame(0.1f);
+		Assert.True(request.isDone);
+		object[] got = scripts.doString("return #got, got[2][1], got[3][1], got[3][2]");
+		SKAsset hero = (SKAsset)got[1], common = (SKAsset)got[2];
+		Assert.Equal((3.0, "hero", "common", 3), (got[0], hero.mAssetKey, common.mAssetKey, hero.getRef()));
+		Assert.Same(common, hero.mDependAssets[0]);
+		Assert.Same(hero, got[3]);
+
+		PlayerLoop.RunFrame(0.1f);
+		got = scripts.doString("return #got, got[4][1], got[4][2]");
+		Assert.Equal((4.0, hero), (got[0], got[1]));
+		Assert.Equal("fire", Text(((UnityEngine.Object[])got[2])[0]));
+		Assert.True(manager.createAssetAsync("hero", call).isDone);
+		Assert.Null(hero.mRequest);
+		Assert.Equal(5.0, scripts.doString("return #got")[0]);
+
+		for (int i = 0; i < 4; i++) hero.release();
+		Assert.Equal((0, 0), (hero.getRef(), common.getRef()));
+	}
+
+	[Fact]
+	public void AssetLoadsSyncAndAsyncFromBundleAndCache()
+	{
+		SKAsset hero = (SKAsset)manager.createAsset("hero");
+		UnityEngine.Object skill = hero.loadAsset("skill");
+		Assert.Equal("fire", Text(skill));
+		Assert.Same(skill, hero.loadAsset("skill", typeof(TextAsset)));
+		Assert.Equal(2, hero.loadAllAssets().Length);
+		Assert.Single(hero.loadAssetWithSubAssets("hero"));
+
+		hero.unload(false);
+		ISKAssetsRequest one = hero.loadAssetAsync("skill"), all = hero.loadAllAssetsAsync(), sub = hero.loadAssetWithSubAssetsAsync("hero");
+		Assert.False(one.isDone || all.isDone || sub.isDone);
+		PlayerLoop.RunFrame(0.1f);
+		Assert.Equal("fire", Text(one.asset));
+		Assert.Equal((2, 1), (((UnityEngine.Object[])all.asset).Length, ((UnityEngine.Object[])sub.asset).Length));
+		ISKAssetsRequest cached = hero.loadAssetAsync("skill");
+		Assert.True(cached.isDone);
+		Assert.Same(one.asset, cached.asset);
+
+		hero.unload(true);
+		Assert.False(hero.isValid());
+		Assert.True(skill == null);
+		Assert.Null(hero.loadAsset("skill"));
+	}
+
+	[Fact]
+	public void ReleaserReleasesItsAssetWhenItsObjectIsDestroyed()
+	{
+		SKAsset hero = (SKAsset)manager.createAsset("hero"), common = hero.mDependAssets[0];
+		SKAssetReleaser.autoRelease(hero);
+		UnityEngine.Object.Destroy(GameObject.Find("assetReleaser"));
+		Assert.Equal(1, hero.getRef());
+		PlayerLoop.RunFrame(0.1f);
+		Assert.Equal((0, 0), (hero.getRef(), common.getRef()));
+	}
+
+	[Fact]
+	public void ScriptsReachAssetsAndBundleRequestsThroughBindings()
+	{
+		SKAsset hero = (SKAsset)manager.createAsset("hero");
+		scripts.postMessage("asset", hero);
+		object[] r = scripts.doString(@"local a = msg[2]
+			local request = UnityEngine.AssetBundleCreateRequest.New()
+			return a:increaseRef(), a:isValid(), a:loadAsset('skill'), a:loadAllAssets().Length, a.mAssetKey,
+				request.assetBundle, ZenreLor.SKAsset.New():isValid()");
+		Assert.Equal(new object[] { 2.0, true, hero.loadAsset("skill"), 2.0, "hero", null, false }, r);
+	}
+}
