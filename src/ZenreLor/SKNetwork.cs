@@ -417,12 +417,12 @@ namespace ZenreLor
 
         public byte[] getBuffer()
         {
-            return null;
+            return mSendStream.GetBuffer();
         }
 
         public int getLength()
         {
-            return 0;
+            return (int)mSendStream.Length;
         }
 
         //--------------------------------------------------------读取相应的数据流-----------------------------------------------
@@ -471,7 +471,7 @@ namespace ZenreLor
             double lg = 0;
             byte[] bytearrary = new byte[8];
             mReceiveStream[curReceiveStreamIndex].Read(bytearrary, 0, 8);
-            lg = SKUtility.getLong(bytearrary, true);
+            lg = BitConverter.Int64BitsToDouble(SKUtility.getLong(bytearrary, true));
             return lg;
         }
 
@@ -661,14 +661,15 @@ namespace ZenreLor
 
         public void disconnect()
         {
-            if (mSocket != null && mSocket.Connected)
+            // mSocket is dropped first, even if it was not connected, so isConnected() reports false
+            // until the next connection() and the pending read ends quietly.
+            Socket socket = mSocket;
+            mSocket = null;
+            if (socket != null && socket.Connected)
             {
-                mSocket.Disconnect(true);
+                socket.Disconnect(true);
             }
 
-            // mSocket is dropped even if it was not connected, so isConnected() reports false
-            // until the next connection().
-            mSocket = null;
             mReceiveStream[0].Position = 0;
             mReceiveStream[1].Position = 0;
         }
@@ -694,10 +695,11 @@ namespace ZenreLor
                 SKLog.Log("网络层退出!", SKLog.LogType.Network);
             }
 
-            if(mSocket != null)
+            Socket socket = mSocket;
+            mSocket = null;
+            if(socket != null)
             {
-                mSocket.Close(0);
-                mSocket = null;
+                socket.Close(0);
             }
         }
         //-------------------------------------------------------异步发送消息-------------------------------------------
@@ -732,11 +734,22 @@ namespace ZenreLor
         {
             if (mSocket != null && mSocket.Connected)
             {
+                Socket socket = mSocket;
                 try
                 {
                     mSocket.BeginReceive(mReceiveBuffer, 0, mReceiveBuffer.Length, SocketFlags.None, delegate(IAsyncResult ar)
                     {
-                        int receivedLen = mSocket.EndReceive(ar);
+                        int receivedLen = 0;
+                        try
+                        {
+                            receivedLen = socket.EndReceive(ar);
+                        }
+                        catch(Exception)
+                        {
+                        }
+                        // disconnect() and closeNet() drop mSocket under the pending read, which then ends quietly.
+                        if(socket != mSocket)
+                            return;
                         if(receivedLen > 0)
                         {
                             if(SKConfig.isDebugNetWorkInDeep)
@@ -774,8 +787,8 @@ namespace ZenreLor
                         }
                         else
                         {
-                            // EndReceive returning 0 means the peer closed the connection. The
-                            // error callback fires and the loop is not re-armed.
+                            // EndReceive returning 0 (or failing) means the peer closed the connection.
+                            // The error callback fires and the loop is not re-armed.
                             SKLog.LogError("connect error!!", SKLog.LogType.Network);
 
                             if(mErrorCall != null)
@@ -783,7 +796,7 @@ namespace ZenreLor
                                 mErrorCall("connect error!!");
                             }
 
-                            mSocket.Close();
+                            socket.Close();
                         }
                     }, null);
                 }
@@ -954,6 +967,7 @@ namespace ZenreLor
         private bool    mIsSetTimeout;
         private float   mTimeout;
         private string  mUrl = string.Empty;
+        private static int sRequestCount;
 
         private SKNetwork_WWW()
         {
@@ -972,7 +986,10 @@ namespace ZenreLor
 
         public static SKNetwork_WWW sCreateRequest( string url , SKDelegate complateCall )
         {
-            return new SKNetwork_WWW(url, complateCall);
+            // Registered so that SKObject.sUpdate runs its onUpdate; clearNetworkData unregisters it.
+            SKNetwork_WWW request = new SKNetwork_WWW(url, complateCall);
+            SKObject.sAddObject("SKNetwork_WWW" + (++sRequestCount), request);
+            return request;
         }
 
         public void addField( string fieldName, string value )
@@ -1124,6 +1141,7 @@ namespace ZenreLor
             mTimeout        = 0;
             mIsSetTimeout   = false;
             mIsDataSend     = false;
+            deleteObject();
             if(mWwwData != null)
             {
                 mWwwData.Dispose();

@@ -32,6 +32,12 @@ namespace ZenreLor
 			return obj as T ;
 		}
 
+		public static void sAddObject( string name, SKObject obj )
+		{
+			sObjects[name] = obj ;
+			obj.onRegister( name ) ;
+		}
+
 		public static void sReset()
 		{
 			foreach ( SKObject obj in new List<SKObject>( sObjects.Values ) )

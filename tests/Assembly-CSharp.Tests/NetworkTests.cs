@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+using ZenreLor;
+
+public class NetworkTests : IDisposable
+{
+	const string Main = @"
+log = ''
+function OnNetworkReceived(b) log = log .. string.unpack('>I2', b) .. ':' .. b:sub(3) .. ';' end
+net = {}
+function net:onConnectOK() log = log .. 'ok;' end
+function net:onConnectError() log = log .. 'error;' end
+calls = 0
+function onHttp(req) calls = calls + 1; last = req end";
+
+	readonly string mDir = Path.Combine(Path.GetTempPath(), "net-" + Guid.NewGuid().ToString("N"));
+	readonly SKScripts mScripts;
+
+	public NetworkTests()
+	{
+		PlayerLoop.Reset();
+		SKObject.sClear();
+		Directory.CreateDirectory(mDir + "/Scripts");
+		File.WriteAllText(mDir + "/Scripts/main.lua", Main);
+		SKPath.persistentDataPath = mDir;
+		mScripts = SKObject.sGetObject<SKScripts>(SKConfig_Module.MODULE_SCTIPT);
+		Assert.True(mScripts.init());
+	}
+
+	public void Dispose()
+	{
+		SKNetwork_Socket.MessageLenthTypeLen = 2;
+		SKObject.sClear();
+		mScripts.clear();
+		Directory.Delete(mDir, true);
+	}
+
+	object Lua(string expr) { return mScripts.doString("return " + expr)[0]; }
+
+	static void Frames(Func<bool> done, int max = 300)
+	{
+		for (int i = 0; i < max && !done(); i++)
+		{
+			Thread.Sleep(10);
+			PlayerLoop.RunFrame(0.01f);
+			SKObject.sUpdate(Time.deltaTime, Time.unscaledDeltaTime);
+		}
+	}
+
+	static byte[] Frame(int prefix, ushort id, string text)
+	{
+		byte[] body = new byte[] { (byte)(id >> 8), (byte)id }.Concat(Encoding.ASCII.GetBytes(text)).ToArray();
+		byte[] len = BitConverter.GetBytes(body.Length).Take(prefix).Reverse().ToArray();
+		return len.Concat(body).ToArray();
+	}
+
+	static byte[] Read(NetworkStream s, int n)
+	{
+		byte[] b = new byte[n];
+		for (int got = 0; got < n;)
+		{
+			int r = s.Read(b, got, n - got);
+			if (r == 0) return b.Take(got).ToArray();
+			got += r;
+		}
+		return b;
+	}
+
+	SKNetwork Connect(TcpListener server, out TcpClient peer)
+	{
+		SKNetwork net = SKObject.sGetObject<SKNetwork>("net");
+		net.attachScript((ISKTable)mScripts.doString("return net")[0]);
+		net.connectServer("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+		peer = server.AcceptTcpClient();
+		peer.ReceiveTimeout = 5000;
+		Frames(() => (string)Lua("log") != "");
+		return net;
+	}
+
+	[Fact]
+	public void MessagesGoBothWaysFramedByTheirLength()
+	{
+		TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+		server.Start();
+		TcpClient peer;
+		SKNetwork net = Connect(server, out peer);
+		Assert.Equal("ok;", Lua("log"));
+		NetworkStream s = peer.GetStream();
+
+		net.send(Encoding.ASCII.GetBytes("hello"));
+		Assert.Equal("\0\u0005hello", Encoding.ASCII.GetString(Read(s, 7)));
+
+		byte[] whole = Frame(2, 300, "one"), split = Frame(2, 2, "two");
+		s.Write(whole.Concat(split.Take(3)).ToArray());
+		Thread.Sleep(100);
+		s.Write(split.Skip(3).Concat(Frame(2, 3, "three")).Concat(Frame(2, 4, "")).ToArray());
+		Thread.Sleep(100);
+		Assert.Equal("ok;", Lua("log"));
+		Frames(() => ((string)Lua("log")).EndsWith("4:;"));
+		Assert.Equal("ok;300:one;2:two;3:three;4:;", Lua("log"));
+
+		List<string> bound = new List<string>();
+		SKNetwork.sBindMessage(9001, m => bound.Add(m.getMsgType() + ":" + Encoding.ASCII.GetString(m.getBuffer(), 2, m.getLength() - 2)));
+		SKNetwork.sBindMessage(9001, m => bound.Add("second"));
+		s.Write(Frame(2, 9001, "bound"));
+		Frames(() => bound.Count > 0);
+		Assert.Equal(new[] { "9001:bound" }, bound);
+
+		net.messageUseIntSize();
+		net.send(new byte[] { 1, 2 });
+		Assert.Equal(new byte[] { 0, 0, 0, 2, 1, 2 }, Read(s, 6));
+		s.Write(Frame(4, 5, "wide"));
+		Frames(() => ((string)Lua("log")).EndsWith("5:wide;"));
+
+		net.disconnectServer();
+		Assert.False(net.isConnected());
+		Assert.Empty(Read(s, 1));
+		net.closeNagle();
+		net.connectServer("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+		TcpClient again = server.AcceptTcpClient();
+		again.ReceiveTimeout = 5000;
+		Frames(() => net.isConnected());
+		net.closeNet();
+		Assert.False(net.isConnected());
+		Assert.Throws<IOException>(() => again.GetStream().Read(new byte[1], 0, 1));
+		Frames(() => false, 10);
+		Assert.DoesNotContain("error", (string)Lua("log"));
+		server.Stop();
+	}
+
+	[Fact]
+	public void ARefusedConnectionReachesOnConnectError()
+	{
+		TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+		closed.Start();
+		int port = ((IPEndPoint)closed.LocalEndpoint).Port;
+		closed.Stop();
+		SKNetwork net = SKObject.sGetObject<SKNetwork>("net");
+		net.attachScript((ISKTable)mScripts.doString("return net")[0]);
+		net.connectServer("127.0.0.1", port);
+		Frames(() => (string)Lua("log") != "");
+		Assert.Equal("error;", Lua("log"));
+		Assert.Contains("refused", net.mErrorMsg);
+	}
+}
