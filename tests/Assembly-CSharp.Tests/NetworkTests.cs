@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
@@ -150,5 +151,66 @@ function onHttp(req) calls = calls + 1; last = req end";
 		Frames(() => (string)Lua("log") != "");
 		Assert.Equal("error;", Lua("log"));
 		Assert.Contains("refused", net.mErrorMsg);
+	}
+
+	[Fact]
+	public void HttpGetAndPostCallBackWithTextOrErrorAndATimeoutDropsTheRequest()
+	{
+		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+		free.Stop();
+		HttpListener http = new HttpListener();
+		http.Prefixes.Add(url);
+		http.Start();
+		ManualResetEvent release = new ManualResetEvent(false);
+		Task.Run(async () =>
+		{
+			while (true)
+			{
+				HttpListenerContext c = await http.GetContextAsync();
+				_ = Task.Run(() =>
+				{
+					if (c.Request.Url.AbsolutePath == "/slow") release.WaitOne();
+					c.Response.StatusCode = c.Request.Url.AbsolutePath == "/missing" ? 404 : 200;
+					c.Response.OutputStream.Write(Encoding.UTF8.GetBytes(c.Request.HttpMethod + " " + c.Request.Url.Query + " " + new StreamReader(c.Request.InputStream).ReadToEnd()));
+					c.Response.Close();
+				});
+			}
+		});
+		SKDelegate call = new SKDelegate(LuaClient.GetMainState().GetFunction("onHttp"));
+		Func<int> calls = () => Convert.ToInt32(Lua("calls"));
+
+		SKNetwork_WWW get = SKNetwork_WWW.sCreateRequest(url + "echo", call);
+		get.addField("a", "1");
+		get.addField("b", "x y");
+		get.get();
+		Frames(() => calls() == 1);
+		Assert.Same(get, Lua("last"));
+		Assert.Equal("GET ?a=1&b=x%20y ", get.getDataAsText());
+
+		SKNetwork_WWW post = SKNetwork_WWW.sCreateRequest(url + "echo", call);
+		post.addField("c", "2");
+		post.post();
+		Frames(() => calls() == 2);
+		Assert.Equal("POST  c=2", post.getDataAsText());
+
+		SKNetwork_WWW missing = SKNetwork_WWW.sCreateRequest(url + "missing", call);
+		missing.get();
+		Frames(() => calls() == 3);
+		Assert.Same(missing, Lua("last"));
+		Assert.True(missing.isHasError());
+		Assert.Equal("404 Not Found", missing.getDataAsError());
+
+		SKNetwork_WWW slow = SKNetwork_WWW.sCreateRequest(url + "slow", call);
+		slow.get();
+		slow.setConnectTimeout(0.1f);
+		Frames(() => SKObject.sGetObject(slow.getName()) == null);
+		Assert.Null(SKObject.sGetObject(slow.getName()));
+		release.Set();
+		Thread.Sleep(200);
+		Frames(() => false, 10);
+		Assert.Equal(3, calls());
+		http.Close();
 	}
 }
