@@ -23,26 +23,19 @@ function net:onConnectError() log = log .. 'error;' end
 calls = 0
 function onHttp(req) calls = calls + 1; last = req end";
 
-	readonly string mDir = Path.Combine(Path.GetTempPath(), "net-" + Guid.NewGuid().ToString("N"));
-	readonly SKScripts mScripts;
+	readonly ISKScripts mScripts;
 
 	public NetworkTests()
 	{
 		PlayerLoop.Reset();
-		SKObject.sClear();
-		Directory.CreateDirectory(mDir + "/Scripts");
-		File.WriteAllText(mDir + "/Scripts/main.lua", Main);
-		SKPath.persistentDataPath = mDir;
-		mScripts = SKObject.sGetObject<SKScripts>(SKConfig_Module.MODULE_SCTIPT);
-		Assert.True(mScripts.init());
+		StartTests.Start(Main);
+		mScripts = (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT);
 	}
 
 	public void Dispose()
 	{
 		SKNetwork_Socket.MessageLenthTypeLen = 2;
-		SKObject.sClear();
-		mScripts.clear();
-		Directory.Delete(mDir, true);
+		PlayerLoop.Reset();
 	}
 
 	object Lua(string expr) { return mScripts.doString("return " + expr)[0]; }
@@ -53,7 +46,6 @@ function onHttp(req) calls = calls + 1; last = req end";
 		{
 			Thread.Sleep(10);
 			PlayerLoop.RunFrame(0.01f);
-			SKObject.sUpdate(Time.deltaTime, Time.unscaledDeltaTime);
 		}
 	}
 
