@@ -182,7 +182,7 @@ end");
 			lua.Call(1, 3);
 		}
 
-		public int BeginClass(Type t, Type baseType, string name = null)
+		public void BeginClass(Type t, Type baseType, string name = null)
 		{
 			Class(name ?? t.Name);
 			if (!classes.ContainsKey(t))
@@ -208,7 +208,6 @@ end");
 				else lua.RawGetInteger(Reg, classes[b]);
 				lua.Call(2, 0);
 			}
-			return 0;
 		}
 
 		public void EndClass() { lua.Pop(3); }
@@ -226,18 +225,6 @@ end");
 				PushAny(lua, Enum.Parse(t, n));
 				lua.RawSet(-5);
 			}
-			RegFunction("IntToEnum", (Func<IntPtr, int>)(L =>
-			{
-				try
-				{
-					ToLua.PushObject(L, Enum.ToObject(t, (long)LuaDLL.luaL_checknumber(L, 1)));
-					return 1;
-				}
-				catch (Exception e)
-				{
-					return LuaDLL.toluaL_exception(L, e);
-				}
-			}));
 		}
 
 		public void EndEnum() { EndClass(); }
@@ -269,34 +256,24 @@ end");
 			lua.RawSet(-5);
 		}
 
-		// Leaves the value at the dotted path on the stack when it has the wanted type.
-		bool Find(string path, LuaType want)
+		// The function at the dotted path, or null.
+		public LuaFunction GetFunction(string name)
 		{
 			lua.PushGlobalTable();
-			foreach (string p in path.Split('.'))
+			foreach (string p in name.Split('.'))
 			{
 				if (lua.Type(-1) != LuaType.Table)
 				{
 					lua.Pop(1);
-					return false;
+					return null;
 				}
 				PushStr(lua, p);
 				lua.RawGet(-2);
 				lua.Remove(-2);
 			}
-			if (lua.Type(-1) == want) return true;
+			if (lua.Type(-1) == LuaType.Function) return new LuaFunction(this, lua.Ref(Reg));
 			lua.Pop(1);
-			return false;
-		}
-
-		public LuaFunction GetFunction(string name)
-		{
-			return Find(name, LuaType.Function) ? new LuaFunction(this, lua.Ref(Reg)) : null;
-		}
-
-		public LuaTable GetTable(string name)
-		{
-			return Find(name, LuaType.Table) ? new LuaTable(this, lua.Ref(Reg)) : null;
+			return null;
 		}
 
 		public object[] DoString(string chunk, string chunkName = "LuaState.DoString")

@@ -223,15 +223,14 @@ namespace LuaInterface
 		public static void Init(Func<IntPtr, int, bool> check) { Check = check; }
 	}
 
+	// The game registers its delegate factories and pushers here; nothing reads them back.
 	public static class DelegateTraits<T>
 	{
-		public static Delegate Create;
-
-		public static void Init(Delegate create) { Create = create; }
+		public static void Init(Delegate create) { }
 	}
 
 	public static class StackTraits<T>
 	{
-		public static Action<IntPtr, T> Push = (L, o) => ToLua.PushObject(L, o);
+		public static Action<IntPtr, T> Push;
 	}
 }
