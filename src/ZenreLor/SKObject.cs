@@ -26,8 +26,7 @@ namespace ZenreLor
 			if ( obj == null )
 			{
 				obj = new T() ;
-				sObjects[name] = obj ;
-				obj.onRegister( name ) ;
+				sAddObject( name, obj ) ;
 			}
 			return obj as T ;
 		}
