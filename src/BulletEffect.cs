@@ -38,9 +38,7 @@ public class BulletEffect : ActiveEffect
         m_iCurveType = kAnimationEffect.m_iCurveType;
         m_fMoveSpeed = kAnimationEffect.m_fMoveSpeed;
         m_kTranslateAnimCurve_PosY = kAnimationEffect.m_kTranslateAnimCurve_PosY;
-        m_bDestoryOnMoveEnd = kAnimationEffect.m_bDestoryOnMoveEnd;
         m_bUseBallisticEffect = kAnimationEffect.m_bUseBallisticEffect;
-        m_kBallisticEffectAssetName = kAnimationEffect.m_kBallisticEffectAssetName;
         m_kBallisticEffectAssetPath = kAnimationEffect.m_kBallisticEffectAssetPath;
         m_iBallisticEffectTotalCutOffFrame = kAnimationEffect.m_iBallisticEffectTotalCutOffFrame;
         m_iBallisticEffectActiveCutOffFrame = kAnimationEffect.m_iBallisticEffectActiveCutOffFrame;
