@@ -7,7 +7,7 @@ namespace UnityEngine
 {
 	public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
 	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-	public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+	public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
 	public enum AnimationBlendMode { Blend = 0, Additive = 1 }
 
 	public struct Keyframe
@@ -51,18 +51,14 @@ namespace UnityEngine
 		}
 	}
 
-	public class Motion : Object { }
-
 	/// <summary>The host gives a clip its name, length and wrap mode.</summary>
-	public sealed class AnimationClip : Motion
+	public sealed class AnimationClip : Object
 	{
 		public float length { get; set; }
 		public WrapMode wrapMode { get; set; }
 	}
 
-	public class TrackedReference { }
-
-	public sealed class AnimationState : TrackedReference
+	public sealed class AnimationState
 	{
 		internal float mFadeTarget = -1f, mFadeSpeed;
 
@@ -242,7 +238,7 @@ namespace UnityEngine
 			return h;
 		}
 
-		public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity)
+		public void Play(string stateName)
 		{
 			mCurrent = Clip(stateName);
 			mTime = 0f;

@@ -4,11 +4,11 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
 	[System.Flags]
-	public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
+	public enum DepthTextureMode { None = 0, Depth = 1 }
 
-	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
+	public enum CameraClearFlags { Skybox = 1, Depth = 3 }
 
-	public enum RenderTextureFormat { ARGB32 = 0, Depth = 1 }
+	public enum RenderTextureFormat { ARGB32 = 0 }
 
 	public sealed class Camera : Behaviour
 	{
@@ -161,10 +161,9 @@ namespace UnityEngine
 	public sealed class ParticleSystem : Component
 	{
 		public float duration { get; set; } = 5f;
-		public float time { get; private set; }
 
-		/// <summary>Jumps the simulation to t seconds.</summary>
-		public void Simulate(float t, bool withChildren = true, bool restart = true, bool fixedTimeStep = true) { time = restart ? t : time + t; }
+		/// <summary>Nothing is simulated.</summary>
+		public void Simulate(float t) { }
 	}
 
 	public struct LayerMask

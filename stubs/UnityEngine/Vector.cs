@@ -51,8 +51,6 @@ namespace UnityEngine
 
 		/// <summary>As in the engine, w is 0: a Vector3 taken as a Vector4 is a direction.</summary>
 		public static implicit operator Vector4(Vector3 v) { return new Vector4(v.x, v.y, v.z, 0f); }
-
-		public override string ToString() { return "(" + x.ToString("F2") + ", " + y.ToString("F2") + ", " + z.ToString("F2") + ")"; }
 	}
 
 	public struct Vector4
