@@ -2,18 +2,14 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public abstract class UIRect : MonoBehaviour { }
-
-public class UIWidgetContainer : MonoBehaviour { }
-
-public class UIWidget : UIRect
+public class UIWidget : MonoBehaviour
 {
 	public delegate void OnDimensionsChanged();
 	public delegate bool HitCheck(Vector3 worldPos);
 	public delegate void OnPostFillCallback(UIWidget widget, int bufferOffset, List<Vector3> verts, List<Vector2> uvs, List<Color> cols);
 }
 
-public class UIPanel : UIRect
+public class UIPanel : MonoBehaviour
 {
 	public delegate void OnGeometryUpdated();
 	public delegate void OnClippingMoved(UIPanel panel);
@@ -24,20 +20,14 @@ public class UIPanel : UIRect
 
 public class UICamera : MonoBehaviour
 {
-	public enum ClickNotification { None, Always, BasedOnDelta }
+	public enum ClickNotification { None, Always }
 
 	public class MouseOrTouch
 	{
 		public ClickNotification clickNotification = ClickNotification.Always;
 	}
 
-	public class Touch
-	{
-		public int fingerId;
-		public TouchPhase phase;
-		public Vector2 position;
-		public int tapCount;
-	}
+	public class Touch { }
 
 	public delegate bool GetKeyStateFunc(KeyCode key);
 	public delegate float GetAxisFunc(string name);
@@ -66,7 +56,7 @@ public class UICamera : MonoBehaviour
 	}
 }
 
-public class UIPopupList : UIWidgetContainer
+public class UIPopupList : MonoBehaviour
 {
 	/// <summary>The popup whose onChange is running.</summary>
 	public static UIPopupList current;
@@ -123,9 +113,9 @@ public class EventDelegate
 
 public static class NGUITools
 {
-	public static void SetActive(GameObject go, bool state, bool compatibilityMode = true) { go.SetActive(state); }
+	public static void SetActive(GameObject go, bool state) { go.SetActive(state); }
 	public static bool GetActive(GameObject go) { return go && go.activeInHierarchy; }
-	public static bool GetActive(Behaviour mb) { return mb && mb.enabled && mb.gameObject.activeInHierarchy; }
+	public static bool GetActive(Behaviour mb) { return mb && mb.isActiveAndEnabled; }
 }
 
 public class UIViewport : MonoBehaviour
@@ -163,22 +153,22 @@ public class UIEventListener : MonoBehaviour
 	public delegate void KeyCodeDelegate(GameObject go, KeyCode key);
 }
 
-public class UIProgressBar : UIWidgetContainer
+public class UIProgressBar : MonoBehaviour
 {
 	public delegate void OnDragFinished();
 }
 
-public class UIGrid : UIWidgetContainer
+public class UIGrid : MonoBehaviour
 {
 	public delegate void OnReposition();
 }
 
-public class UITable : UIWidgetContainer
+public class UITable : MonoBehaviour
 {
 	public delegate void OnReposition();
 }
 
-public class UIToggle : UIWidgetContainer
+public class UIToggle : MonoBehaviour
 {
 	public delegate bool Validate(bool choice);
 }

@@ -1,12 +1,10 @@
-// Stand-in for the engine's input enums, AudioClip, RectOffset, Ping, and the events and scene types.
+// Stand-in for the engine's KeyCode, AudioClip, RectOffset, Ping, and the events and scene types.
 using System.Threading.Tasks;
 using System.Net.NetworkInformation;
 
 namespace UnityEngine
 {
 	public enum KeyCode { None = 0 }
-
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 	public sealed class AudioClip : Object
 	{
