@@ -7,32 +7,25 @@ namespace DG.Tweening
 	public delegate void TweenCallback();
 	public delegate void TweenCallback<in T>(T value);
 
-	public abstract class Tween
-	{
-		internal bool mKilled;
-		internal abstract bool Step(float deltaTime);
-		internal abstract void Complete();
-	}
-
-	public abstract class Tweener : Tween { }
-
-	/// <summary>Moves a transform's local x from its value at the first update to the end value, easing out (quad).</summary>
-	sealed class LocalMoveXTweener : Tweener
+	/// <summary>Moves a transform's local x from its value at the first update to the end value, easing out (quad): the one tween the game makes.</summary>
+	public sealed class Tweener
 	{
 		readonly Transform mTarget;
 		readonly float mEnd, mDuration;
 		float mStart, mElapsed = -1f;
+		internal bool mKilled;
 
-		internal LocalMoveXTweener(Transform target, float endValue, float duration)
+		internal Tweener(Transform target, float endValue, float duration)
 		{
 			mTarget = target;
 			mEnd = endValue;
 			mDuration = duration;
 		}
 
-		internal override bool Step(float deltaTime)
+		/// <summary>False once the tween is over or killed.</summary>
+		internal bool Step(float deltaTime)
 		{
-			if (!mTarget) return false;
+			if (mKilled || !mTarget) return false;
 			if (mElapsed < 0f)
 			{
 				mStart = mTarget.localPosition.x;
@@ -40,17 +33,10 @@ namespace DG.Tweening
 			}
 			mElapsed += deltaTime;
 			float t = mDuration > 0f ? Mathf.Clamp(mElapsed / mDuration, 0f, 1f) : 1f;
-			Set(mStart + (mEnd - mStart) * t * (2f - t));
-			return t < 1f;
-		}
-
-		internal override void Complete() { if (mTarget) Set(mEnd); }
-
-		void Set(float x)
-		{
 			Vector3 p = mTarget.localPosition;
-			p.x = x;
+			p.x = mStart + (mEnd - mStart) * t * (2f - t);
 			mTarget.localPosition = p;
+			return t < 1f;
 		}
 	}
 
@@ -58,9 +44,9 @@ namespace DG.Tweening
 	sealed class DOTweenComponent : MonoBehaviour
 	{
 		static DOTweenComponent sInstance;
-		static readonly List<Tween> sTweens = new List<Tween>();
+		static readonly List<Tweener> sTweens = new List<Tweener>();
 
-		internal static void Add(Tween t)
+		internal static void Add(Tweener t)
 		{
 			if (!sInstance)
 			{
@@ -72,15 +58,15 @@ namespace DG.Tweening
 
 		void Update()
 		{
-			foreach (Tween t in sTweens.ToArray()) if (t.mKilled || !t.Step(Time.deltaTime)) sTweens.Remove(t);
+			foreach (Tweener t in sTweens.ToArray()) if (!t.Step(Time.deltaTime)) sTweens.Remove(t);
 		}
 	}
 
 	public static class ShortcutExtensions
 	{
-		public static Tweener DOLocalMoveX(this Transform target, float endValue, float duration, bool snapping = false)
+		public static Tweener DOLocalMoveX(this Transform target, float endValue, float duration)
 		{
-			Tweener t = new LocalMoveXTweener(target, endValue, duration);
+			Tweener t = new Tweener(target, endValue, duration);
 			DOTweenComponent.Add(t);
 			return t;
 		}
@@ -88,11 +74,7 @@ namespace DG.Tweening
 
 	public static class TweenExtensions
 	{
-		public static void Kill(this Tween t, bool complete = false)
-		{
-			if (complete && !t.mKilled) t.Complete();
-			t.mKilled = true;
-		}
+		public static void Kill(this Tweener t) { t.mKilled = true; }
 	}
 }
 
@@ -104,43 +86,13 @@ namespace DG.Tweening.Core
 
 namespace DG.Tweening.Core.Surrogates
 {
-	public struct Vector2Wrapper
-	{
-		public Vector2 value;
-		public Vector2Wrapper(Vector2 value) { this.value = value; }
-		public static implicit operator Vector2(Vector2Wrapper v) { return v.value; }
-		public static implicit operator Vector2Wrapper(Vector2 v) { return new Vector2Wrapper(v); }
-	}
+	public struct Vector2Wrapper { }
 
-	public struct Vector3Wrapper
-	{
-		public Vector3 value;
-		public Vector3Wrapper(Vector3 value) { this.value = value; }
-		public static implicit operator Vector3(Vector3Wrapper v) { return v.value; }
-		public static implicit operator Vector3Wrapper(Vector3 v) { return new Vector3Wrapper(v); }
-	}
+	public struct Vector3Wrapper { }
 
-	public struct Vector4Wrapper
-	{
-		public Vector4 value;
-		public Vector4Wrapper(Vector4 value) { this.value = value; }
-		public static implicit operator Vector4(Vector4Wrapper v) { return v.value; }
-		public static implicit operator Vector4Wrapper(Vector4 v) { return new Vector4Wrapper(v); }
-	}
+	public struct Vector4Wrapper { }
 
-	public struct QuaternionWrapper
-	{
-		public Quaternion value;
-		public QuaternionWrapper(Quaternion value) { this.value = value; }
-		public static implicit operator Quaternion(QuaternionWrapper v) { return v.value; }
-		public static implicit operator QuaternionWrapper(Quaternion v) { return new QuaternionWrapper(v); }
-	}
+	public struct QuaternionWrapper { }
 
-	public struct ColorWrapper
-	{
-		public Color value;
-		public ColorWrapper(Color value) { this.value = value; }
-		public static implicit operator Color(ColorWrapper v) { return v.value; }
-		public static implicit operator ColorWrapper(Color v) { return new ColorWrapper(v); }
-	}
+	public struct ColorWrapper { }
 }
