@@ -23,8 +23,9 @@ namespace UnityEngine
 		public static string persistentDataPath { get; set; } = dataPath;
 		public static string streamingAssetsPath { get; set; } = dataPath + "/StreamingAssets";
 
-		internal static void Log(string text, LogType type)
+		internal static void Log(object message, LogType type)
 		{
+			string text = message == null ? "Null" : message.ToString();
 			(type == LogType.Log ? Console.Out : Console.Error).WriteLine(text);
 			if (logMessageReceived != null) logMessageReceived(text, Environment.StackTrace, type);
 		}
@@ -32,10 +33,10 @@ namespace UnityEngine
 
 	public class Debug
 	{
-		public static void Log(object message) { Application.Log(message == null ? "Null" : message.ToString(), LogType.Log); }
-		public static void LogWarning(object message) { Application.Log(message == null ? "Null" : message.ToString(), LogType.Warning); }
-		public static void LogError(object message) { Application.Log(message == null ? "Null" : message.ToString(), LogType.Error); }
-		public static void LogException(Exception exception) { Application.Log(exception.ToString(), LogType.Exception); }
+		public static void Log(object message) { Application.Log(message, LogType.Log); }
+		public static void LogWarning(object message) { Application.Log(message, LogType.Warning); }
+		public static void LogError(object message) { Application.Log(message, LogType.Error); }
+		public static void LogException(Exception exception) { Application.Log(exception, LogType.Exception); }
 	}
 
 	public class Time
