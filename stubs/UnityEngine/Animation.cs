@@ -272,7 +272,6 @@ namespace UnityEngine
 		internal override void Tick(float deltaTime)
 		{
 			if (runtimeAnimatorController == null) return;
-			GetCurrentAnimatorStateInfo(0);
 			mTime += deltaTime * speed;
 			if (mNext != null)
 			{
