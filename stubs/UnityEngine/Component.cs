@@ -48,7 +48,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		static readonly Dictionary<string, MethodInfo> sMethods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string, int), MethodInfo> sMethods = new Dictionary<(Type, string, int), MethodInfo>();
 		internal bool mAwoken, mStarted;
 
 		internal void Activate()
@@ -64,7 +64,7 @@ namespace UnityEngine
 		/// <summary>Calls the message if this script has it (private or inherited); an exception is logged, as the engine does.</summary>
 		internal bool Call(string message, params object[] args)
 		{
-			string key = GetType().FullName + "." + message + "/" + args.Length;
+			(Type, string, int) key = (GetType(), message, args.Length);
 			MethodInfo m;
 			if (!sMethods.TryGetValue(key, out m))
 			{
