@@ -1,12 +1,9 @@
-using System.Collections.Generic;
 using UnityEngine;
 using ZenreLor;
 using Xunit;
 
-public class AnimationTests
+public class AnimationTests : GameTest
 {
-	public AnimationTests() { PlayerLoop.Reset(); }
-
 	static AnimationClip Clip(string name, float length, WrapMode wrap)
 	{
 		return new AnimationClip { name = name, length = length, wrapMode = wrap };
@@ -96,12 +93,8 @@ public class AnimationTests
 	[Fact]
 	public void ANullAnimationIsLoggedAndThenDoesNothing()
 	{
-		List<string> errors = new List<string>();
-		Application.LogCallback log = (text, stack, type) => { if (type == LogType.Error) errors.Add(text); };
-		Application.logMessageReceived += log;
 		SKAnimation ska = new SKAnimation((Animation)null);
-		Application.logMessageReceived -= log;
-		Assert.Single(errors);
+		Assert.Single(logs, l => l.StartsWith("Error "));
 		ska.playAnimation("idle");
 		ska.setSpeed(2f);
 		ska.crossFade("idle");

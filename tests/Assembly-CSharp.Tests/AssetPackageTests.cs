@@ -1,24 +1,16 @@
-using System;
 using System.IO;
 using System.Text;
-using UnityEngine;
 using Xunit;
 using ZenreLor;
 
-public class AssetPackageTests : IDisposable
+public class AssetPackageTests : GameTest
 {
 	readonly string dir;
 
 	public AssetPackageTests()
 	{
-		PlayerLoop.Reset();
-		StartTests.Start("function onMessage(...) msg = {...} end");
+		Start("function onMessage(...) msg = {...} end");
 		dir = SKPath.persistentDataPath;
-	}
-
-	public void Dispose()
-	{
-		PlayerLoop.Reset();
 	}
 
 	static SKAssetsFileHeader Header(string name, params string[] depends)
@@ -103,7 +95,7 @@ public class AssetPackageTests : IDisposable
 	[Fact]
 	public void ScriptsReachFileHeadersThroughTheirBinding()
 	{
-		ISKScripts scripts = StartTests.Scripts;
+		ISKScripts scripts = Scripts;
 		MemoryStream stream = new MemoryStream();
 		SKAssetsFileHeader.Serialize(stream, Header("hero", "common"));
 		scripts.postMessage("header", stream.ToArray());

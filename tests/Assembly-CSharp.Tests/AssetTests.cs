@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using ZenreLor;
 
-public class AssetTests : IDisposable
+public class AssetTests : GameTest
 {
 	readonly string dir;
 	readonly ISKScripts scripts;
@@ -15,20 +15,14 @@ public class AssetTests : IDisposable
 	// under the manifest bundle's name.
 	public AssetTests()
 	{
-		PlayerLoop.Reset();
-		StartTests.Start("function onMessage(...) msg = {...} end");
+		Start("function onMessage(...) msg = {...} end");
 		string root = AppContext.BaseDirectory;
 		while (!File.Exists(Path.Combine(root, "Game.slnx"))) root = Path.GetDirectoryName(root);
 		SKPlatform.setTargetPlatform(SKPlatform.PlatformName.Window);
 		SKPath.streamingAssetsPath = Path.Combine(root, "example/ProjectData");
 		dir = SKPath.persistentDataPath;
-		scripts = StartTests.Scripts;
+		scripts = Scripts;
 		manager = SKObject.sGetObject<SKAssetManager>("Assets");
-	}
-
-	public void Dispose()
-	{
-		PlayerLoop.Reset();
 	}
 
 	static string Text(object asset) { return ((TextAsset)asset).text; }
@@ -36,9 +30,6 @@ public class AssetTests : IDisposable
 	[Fact]
 	public void ManagerLoadsBundlesWithDependenciesAndUnloadsUnusedOnes()
 	{
-		string log = string.Empty;
-		Application.LogCallback onLog = (text, trace, type) => log += text;
-		Application.logMessageReceived += onLog;
 		SKAsset hero = (SKAsset)manager.createAsset("hero");
 		SKAsset common = hero.mDependAssets[0];
 		Assert.Same(common, manager.createAsset("common"));
@@ -53,13 +44,12 @@ public class AssetTests : IDisposable
 		manager.clearAssetsCachedObjects();
 		Assert.True(hero.isValid());
 		manager.dump();
-		Assert.Contains("使用中的 assets  (1)", log);
-		Assert.Contains("未使用但合法的 assets (2)", log);
+		Assert.Contains(logs, l => l.Contains("使用中的 assets  (1)"));
+		Assert.Contains(logs, l => l.Contains("未使用但合法的 assets (2)"));
 		manager.clearUnusedAssets();
 		Assert.False(hero.isValid() || common.isValid());
 		manager.dump();
-		Application.logMessageReceived -= onLog;
-		Assert.Contains("曾经使用过的 assets (2)", log);
+		Assert.Contains(logs, l => l.Contains("曾经使用过的 assets (2)"));
 	}
 
 	[Fact]

@@ -1,61 +1,40 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
-public class DownloadTests : IDisposable
+public class DownloadTests : GameTest
 {
-	readonly HttpListener server = new HttpListener();
 	readonly string url;
 
 	// Serves /file and /other (64 KB each, sent in pieces); anything else is 404.
 	public DownloadTests()
 	{
-		PlayerLoop.Reset();
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-		probe.Stop();
-		server.Prefixes.Add(url);
-		server.Start();
-		Task.Run(async () =>
+		url = Serve(async c =>
 		{
-			while (server.IsListening)
+			string path = c.Request.Url.AbsolutePath;
+			if (path != "/file" && path != "/other") c.Response.StatusCode = 404;
+			else
 			{
-				HttpListenerContext c = await server.GetContextAsync();
-				string path = c.Request.Url.AbsolutePath;
-				if (path != "/file" && path != "/other") c.Response.StatusCode = 404;
-				else
+				c.Response.ContentLength64 = 65536;
+				for (int i = 0; i < 8; i++)
 				{
-					c.Response.ContentLength64 = 65536;
-					for (int i = 0; i < 8; i++)
-					{
-						byte[] piece = new byte[8192];
-						Array.Fill(piece, (byte)path[1]);
-						await c.Response.OutputStream.WriteAsync(piece);
-						await c.Response.OutputStream.FlushAsync();
-						await Task.Delay(5);
-					}
+					byte[] piece = new byte[8192];
+					Array.Fill(piece, (byte)path[1]);
+					await c.Response.OutputStream.WriteAsync(piece);
+					await c.Response.OutputStream.FlushAsync();
+					await Task.Delay(5);
 				}
-				c.Response.Close();
 			}
+			c.Response.Close();
 		});
 	}
 
-	public void Dispose()
-	{
-		server.Close();
-		PlayerLoop.Reset();
-	}
-
 	// Starts the game with a script that downloads through ZenreLor.SKDownload and records what the delegates report.
-	static void StartDownloader()
+	void StartDownloader()
 	{
-		StartTests.Start(@"dl = ZenreLor.SKDownload.New()
+		Start(@"dl = ZenreLor.SKDownload.New()
 			dl.mDownloadDelegate = ZenreLor.SKDelegate.New(function(loaded, total) reports = reports + 1 last = {loaded, total} end)
 			dl.mComplateDelegate = ZenreLor.SKDelegate.New(function(ok, err) done = {ok, err} end)
 			function get(...) reports, last, done = 0, nil, nil return dl:downloadFile(...) end");
@@ -64,13 +43,8 @@ public class DownloadTests : IDisposable
 	// Runs frames, the script driving the download, until it reports completion: { ok, error, reports, loaded, total }.
 	static object[] Finish()
 	{
-		for (int i = 0; i < 1000 && StartTests.Scripts.doString("return done")[0] == null; i++)
-		{
-			PlayerLoop.RunFrame(0.02f);
-			StartTests.Scripts.doString("dl:onUpdate(0.02, 0.02)");
-			Thread.Sleep(5);
-		}
-		return StartTests.Scripts.doString("return done[1], done[2], reports, last and last[1], last and last[2]");
+		RunUntil(() => Scripts.doString("dl:onUpdate(0.01, 0.01) return done")[0] != null);
+		return Scripts.doString("return done[1], done[2], reports, last and last[1], last and last[2]");
 	}
 
 	[Fact]
@@ -78,15 +52,15 @@ public class DownloadTests : IDisposable
 	{
 		StartDownloader();
 		string path = Application.persistentDataPath + "/dl/a.bin";
-		Assert.Equal(true, StartTests.Scripts.doString("return get('" + url + "file', '" + path + "')")[0]);
+		Assert.Equal(true, Scripts.doString("return get('" + url + "file', '" + path + "')")[0]);
 		object[] r = Finish();
 		Assert.Equal(new object[] { true, null, 65536.0, 65536.0 }, new[] { r[0], r[1], r[3], r[4] });
 		Assert.True((double)r[2] > 1);
 		Assert.Equal(65536, File.ReadAllBytes(path).Length);
 		Assert.All(File.ReadAllBytes(path), b => Assert.Equal((byte)'f', b));
 
-		Assert.Equal(false, StartTests.Scripts.doString("return get('" + url + "other', '" + path + "')")[0]);
-		Assert.Equal(true, StartTests.Scripts.doString("return get('" + url + "other', '" + path + "', true)")[0]);
+		Assert.Equal(false, Scripts.doString("return get('" + url + "other', '" + path + "')")[0]);
+		Assert.Equal(true, Scripts.doString("return get('" + url + "other', '" + path + "', true)")[0]);
 		Assert.Equal(true, Finish()[0]);
 		Assert.Equal((byte)'o', File.ReadAllBytes(path)[0]);
 	}
@@ -96,7 +70,7 @@ public class DownloadTests : IDisposable
 	{
 		StartDownloader();
 		string path = Application.persistentDataPath + "/missing.bin";
-		StartTests.Scripts.doString("get('" + url + "missing', '" + path + "')");
+		Scripts.doString("get('" + url + "missing', '" + path + "')");
 		object[] r = Finish();
 		Assert.Equal(false, r[0]);
 		Assert.Contains("404", (string)r[1]);

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
@@ -6,23 +5,13 @@ using UnityEngine;
 using Xunit;
 using ZenreLor;
 
-public class GooglePlayTests : IDisposable
+public class GooglePlayTests : GameTest
 {
-	readonly List<string> logs = new List<string>();
-	readonly Application.LogCallback log;
 	readonly string state = AndroidDevice.externalStorageState, dir = AndroidDevice.externalStorageDirectory, answer = AndroidDevice.billingAnswer;
 
-	public GooglePlayTests()
+	public override void Dispose()
 	{
-		PlayerLoop.Reset();
-		log = (text, trace, type) => logs.Add(type + " " + text);
-		Application.logMessageReceived += log;
-	}
-
-	public void Dispose()
-	{
-		PlayerLoop.Reset();
-		Application.logMessageReceived -= log;
+		base.Dispose();
 		AndroidDevice.externalStorageState = state;
 		AndroidDevice.externalStorageDirectory = dir;
 		AndroidDevice.billingAnswer = answer;
@@ -31,7 +20,7 @@ public class GooglePlayTests : IDisposable
 	[Fact]
 	public void MainObbIsUnzippedOnlyWhenStorageIsMountedAndTheObbIsThere()
 	{
-		StartTests.Start("");
+		Start("");
 		string sd = Application.persistentDataPath + "/sdcard";
 		string obb = string.Format("{0}/Android/obb/{1}/main.{2}.{1}.obb", sd, AndroidDevice.packageName, AndroidDevice.versionCode);
 		Directory.CreateDirectory(Path.GetDirectoryName(obb));
@@ -58,8 +47,8 @@ public class GooglePlayTests : IDisposable
 	[Fact]
 	public void PurchaseResultReachesTheScriptAndStartLogsIt()
 	{
-		GameObject start = StartTests.Start("gameTools = {} function gameTools.purchaseResult(r) paid = r end");
-		ISKScripts scripts = (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT);
+		GameObject start = Start("gameTools = {} function gameTools.purchaseResult(r) paid = r end");
+		ISKScripts scripts = Scripts;
 		List<object> paid = new List<object>();
 		foreach (string a in new[] { answer, "succ:order", "erro:network" })
 		{

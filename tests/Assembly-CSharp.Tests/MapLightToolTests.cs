@@ -1,30 +1,22 @@
-using System;
-using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-public class MapLightToolTests
+public class MapLightToolTests : GameTest
 {
-	public MapLightToolTests() { PlayerLoop.Reset(); }
-
 	[Fact]
 	public void LoadsAppliesAndWritesTheSceneLight()
 	{
-		string trunk = Path.Combine(Path.GetTempPath(), "light-" + Guid.NewGuid().ToString("N"), "project", "trunk");
+		string trunk = Path.Combine(temp, "project", "trunk");
 		string text = Path.Combine(trunk, "artProject", "Assets", "XResources", "Map", "data_light_map01.text");
 		string lua = Path.Combine(trunk, "UnityApp", "ProjectData", "Scripts", "game", "data", "map", "data_light_map01.lua");
 		Directory.CreateDirectory(Path.GetDirectoryName(text));
 		Directory.CreateDirectory(Path.GetDirectoryName(lua));
 		Application.streamingAssetsPath = Path.Combine(trunk, "artProject", "Assets", "StreamingAssets");
 		SceneManager.SetActiveScene(SceneManager.CreateScene("map01"));
-		List<string> errors = new List<string>();
-		Application.LogCallback log = (message, stack, type) => { if (type == LogType.Error) errors.Add(message); };
-		Application.logMessageReceived += log;
 		FD_MapLightTool tool = new GameObject("light").AddComponent<FD_MapLightTool>();
-		Application.logMessageReceived -= log;
-		Assert.Equal(new[] { text + " is not exist!" }, errors);
+		Assert.Equal(new[] { "Error " + text + " is not exist!" }, logs.FindAll(l => l.StartsWith("Error ")));
 
 		GameObject model = new GameObject("model");
 		model.transform.SetParent(GameObject.Find("EnemyBuild").transform);
@@ -53,6 +45,5 @@ public class MapLightToolTests
 
 		tool.enabled = false;
 		Assert.Null(GameObject.Find("EnemyBuild"));
-		Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(trunk)), true);
 	}
 }

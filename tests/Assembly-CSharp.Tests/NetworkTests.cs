@@ -7,11 +7,10 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using UnityEngine;
 using Xunit;
 using ZenreLor;
 
-public class NetworkTests : IDisposable
+public class NetworkTests : GameTest
 {
 	const string Main = @"
 log = ''
@@ -22,31 +21,18 @@ function net:onConnectError() log = log .. 'error;' end
 calls = 0
 function onHttp(req) calls = calls + 1; last = req end";
 
-	readonly ISKScripts mScripts;
-
 	public NetworkTests()
 	{
-		PlayerLoop.Reset();
-		StartTests.Start(Main);
-		mScripts = (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT);
+		Start(Main);
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		SKNetwork_Socket.MessageLenthTypeLen = 2;
-		PlayerLoop.Reset();
+		base.Dispose();
 	}
 
-	object Lua(string expr) { return mScripts.doString("return " + expr)[0]; }
-
-	static void Frames(Func<bool> done, int max = 300)
-	{
-		for (int i = 0; i < max && !done(); i++)
-		{
-			Thread.Sleep(10);
-			PlayerLoop.RunFrame(0.01f);
-		}
-	}
+	static object Lua(string expr) { return Scripts.doString("return " + expr)[0]; }
 
 	static byte[] Frame(int prefix, ushort id, string text)
 	{
@@ -70,11 +56,11 @@ function onHttp(req) calls = calls + 1; last = req end";
 	SKNetwork Connect(TcpListener server, out TcpClient peer)
 	{
 		SKNetwork net = SKObject.sGetObject<SKNetwork>("net");
-		net.attachScript((ISKTable)mScripts.doString("return net")[0]);
+		net.attachScript((ISKTable)Scripts.doString("return net")[0]);
 		net.connectServer("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
 		peer = server.AcceptTcpClient();
 		peer.ReceiveTimeout = 5000;
-		Frames(() => (string)Lua("log") != "");
+		RunUntil(() => (string)Lua("log") != "");
 		return net;
 	}
 
@@ -97,21 +83,21 @@ function onHttp(req) calls = calls + 1; last = req end";
 		s.Write(split.Skip(3).Concat(Frame(2, 3, "three")).Concat(Frame(2, 4, "")).ToArray());
 		Thread.Sleep(100);
 		Assert.Equal("ok;", Lua("log"));
-		Frames(() => ((string)Lua("log")).EndsWith("4:;"));
+		RunUntil(() => ((string)Lua("log")).EndsWith("4:;"));
 		Assert.Equal("ok;300:one;2:two;3:three;4:;", Lua("log"));
 
 		List<string> bound = new List<string>();
 		SKNetwork.sBindMessage(9001, m => bound.Add(m.getMsgType() + ":" + Encoding.ASCII.GetString(m.getBuffer(), 2, m.getLength() - 2)));
 		SKNetwork.sBindMessage(9001, m => bound.Add("second"));
 		s.Write(Frame(2, 9001, "bound"));
-		Frames(() => bound.Count > 0);
+		RunUntil(() => bound.Count > 0);
 		Assert.Equal(new[] { "9001:bound" }, bound);
 
 		net.messageUseIntSize();
 		net.send(new byte[] { 1, 2 });
 		Assert.Equal(new byte[] { 0, 0, 0, 2, 1, 2 }, Read(s, 6));
 		s.Write(Frame(4, 5, "wide"));
-		Frames(() => ((string)Lua("log")).EndsWith("5:wide;"));
+		RunUntil(() => ((string)Lua("log")).EndsWith("5:wide;"));
 		Assert.EndsWith("5:wide;", (string)Lua("log"));
 
 		net.disconnectServer();
@@ -121,12 +107,12 @@ function onHttp(req) calls = calls + 1; last = req end";
 		net.connectServer("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
 		TcpClient again = server.AcceptTcpClient();
 		again.ReceiveTimeout = 5000;
-		Frames(() => net.isConnected());
+		RunUntil(() => net.isConnected());
 		Assert.True(net.isConnected());
 		net.closeNet();
 		Assert.False(net.isConnected());
 		Assert.Throws<IOException>(() => again.GetStream().Read(new byte[1], 0, 1));
-		Frames(() => false, 10);
+		RunUntil(() => false, 10);
 		Assert.DoesNotContain("error", (string)Lua("log"));
 		server.Stop();
 	}
@@ -139,9 +125,9 @@ function onHttp(req) calls = calls + 1; last = req end";
 		int port = ((IPEndPoint)closed.LocalEndpoint).Port;
 		closed.Stop();
 		SKNetwork net = SKObject.sGetObject<SKNetwork>("net");
-		net.attachScript((ISKTable)mScripts.doString("return net")[0]);
+		net.attachScript((ISKTable)Scripts.doString("return net")[0]);
 		net.connectServer("127.0.0.1", port);
-		Frames(() => (string)Lua("log") != "");
+		RunUntil(() => (string)Lua("log") != "");
 		Assert.Equal("error;", Lua("log"));
 		Assert.Contains("refused", net.mErrorMsg);
 	}
@@ -149,27 +135,13 @@ function onHttp(req) calls = calls + 1; last = req end";
 	[Fact]
 	public void HttpGetAndPostCallBackWithTextOrErrorAndATimeoutDropsTheRequest()
 	{
-		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-		free.Stop();
-		HttpListener http = new HttpListener();
-		http.Prefixes.Add(url);
-		http.Start();
 		ManualResetEvent release = new ManualResetEvent(false);
-		Task.Run(async () =>
+		string url = Serve(async c =>
 		{
-			while (true)
-			{
-				HttpListenerContext c = await http.GetContextAsync();
-				_ = Task.Run(() =>
-				{
-					if (c.Request.Url.AbsolutePath == "/slow") release.WaitOne();
-					c.Response.StatusCode = c.Request.Url.AbsolutePath == "/missing" ? 404 : 200;
-					c.Response.OutputStream.Write(Encoding.UTF8.GetBytes(c.Request.HttpMethod + " " + c.Request.Url.Query + " " + new StreamReader(c.Request.InputStream).ReadToEnd()));
-					c.Response.Close();
-				});
-			}
+			if (c.Request.Url.AbsolutePath == "/slow") await Task.Run(() => release.WaitOne());
+			c.Response.StatusCode = c.Request.Url.AbsolutePath == "/missing" ? 404 : 200;
+			c.Response.OutputStream.Write(Encoding.UTF8.GetBytes(c.Request.HttpMethod + " " + c.Request.Url.Query + " " + new StreamReader(c.Request.InputStream).ReadToEnd()));
+			c.Response.Close();
 		});
 		SKDelegate call = new SKDelegate(LuaClient.GetMainState().GetFunction("onHttp"));
 		Func<int> calls = () => Convert.ToInt32(Lua("calls"));
@@ -178,19 +150,19 @@ function onHttp(req) calls = calls + 1; last = req end";
 		get.addField("a", "1");
 		get.addField("b", "x y");
 		get.get();
-		Frames(() => calls() == 1);
+		RunUntil(() => calls() == 1);
 		Assert.Same(get, Lua("last"));
 		Assert.Equal("GET ?a=1&b=x%20y ", get.getDataAsText());
 
 		SKNetwork_WWW post = SKNetwork_WWW.sCreateRequest(url + "echo", call);
 		post.addField("c", "2");
 		post.post();
-		Frames(() => calls() == 2);
+		RunUntil(() => calls() == 2);
 		Assert.Equal("POST  c=2", post.getDataAsText());
 
 		SKNetwork_WWW missing = SKNetwork_WWW.sCreateRequest(url + "missing", call);
 		missing.get();
-		Frames(() => calls() == 3);
+		RunUntil(() => calls() == 3);
 		Assert.Same(missing, Lua("last"));
 		Assert.True(missing.isHasError());
 		Assert.Equal("404 Not Found", missing.getDataAsError());
@@ -198,12 +170,11 @@ function onHttp(req) calls = calls + 1; last = req end";
 		SKNetwork_WWW slow = SKNetwork_WWW.sCreateRequest(url + "slow", call);
 		slow.get();
 		slow.setConnectTimeout(0.1f);
-		Frames(() => SKObject.sGetObject(slow.getName()) == null);
+		RunUntil(() => SKObject.sGetObject(slow.getName()) == null);
 		Assert.Null(SKObject.sGetObject(slow.getName()));
 		release.Set();
 		Thread.Sleep(200);
-		Frames(() => false, 10);
+		RunUntil(() => false, 10);
 		Assert.Equal(3, calls());
-		http.Close();
 	}
 }

@@ -2,10 +2,8 @@ using System;
 using UnityEngine;
 using Xunit;
 
-public class NguiWidgetTests
+public class NguiWidgetTests : GameTest
 {
-	public NguiWidgetTests() { PlayerLoop.Reset(); }
-
 	[Fact]
 	public void LanguageSelectionListsKnownLanguagesAndSetsTheChosenOne()
 	{

@@ -1,21 +1,9 @@
-using System;
 using System.Threading;
 using UnityEngine;
 using Xunit;
 
-public class PingDetectorTests
+public class PingDetectorTests : GameTest
 {
-	public PingDetectorTests() { PlayerLoop.Reset(); }
-
-	static void RunUntil(Func<bool> done)
-	{
-		for (int i = 0; i < 500 && !done(); i++)
-		{
-			Thread.Sleep(10);
-			PlayerLoop.RunFrame(0.01f);
-		}
-	}
-
 	[Fact]
 	public void PingsTheAddressAndAgainAfterTheInterval()
 	{

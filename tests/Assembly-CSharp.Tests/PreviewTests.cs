@@ -1,37 +1,10 @@
 using System;
-using System.IO;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
-using ZenreLor;
 
-public class PreviewTests : IDisposable
+public class PreviewTests : GameTest
 {
-	public PreviewTests()
-	{
-		PlayerLoop.Reset();
-		SKObject.sClear();
-	}
-
-	public void Dispose()
-	{
-		PlayerLoop.Reset();
-		SKObject.sClear();
-	}
-
-	// The scripts module as the game makes it, running the given main.lua.
-	static ISKScripts Scripts(string mainLua)
-	{
-		string data = Path.Combine(Path.GetTempPath(), "preview-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(data + "/Scripts");
-		File.WriteAllText(data + "/Scripts/main.lua", mainLua);
-		Application.persistentDataPath = data;
-		SKPath.init();
-		SKScripts scripts = SKObject.sGetObject<SKScripts>(SKConfig_Module.MODULE_SCTIPT);
-		Assert.True(scripts.init());
-		return scripts;
-	}
-
 	static GameObject Asset(string path, string name)
 	{
 		GameObject go = new GameObject(name);
@@ -103,8 +76,8 @@ public class PreviewTests : IDisposable
 		Assert.Same(hit, source.clip);
 		Assert.Equal(0.6f, source.volume);
 
-		ISKScripts scripts = Scripts("");
-		object[] back = scripts.doString("local t = { " + fd.WriteToLuaData() + " }\nlocal a = t.skill01\n" +
+		Start("");
+		object[] back = Scripts.doString("local t = { " + fd.WriteToLuaData() + " }\nlocal a = t.skill01\n" +
 			"return a.Clip[1].m_kClipName, a.Clip[1].m_fStartActiveFrame, a.Clip[2].m_bLoop, a.Effect[1].m_kTranslateAnimCurve_PosY[1].value, " +
 			"a.Effect[1].m_iBallisticEffectTotalCutOffFrame, a.Effect[3].m_bActiveOnKeyEffectEnd, a.Effect[3].m_kParentTransfromName, a.Audio[1].m_fAudioVolume, a.m_fPlaySpeed");
 		Assert.Equal(new object[] { "attack", 10.0, true, 0.1, 50.0, true, "Bip01", 0.6, 1.0 }, Array.ConvertAll(back, v => v is string || v is bool ? v : Convert.ToDouble(v)));
@@ -124,7 +97,7 @@ public class PreviewTests : IDisposable
 	[Fact]
 	public void ProfilerOverlayShowsFiguresAndSendsScriptCommands()
 	{
-		ISKScripts scripts = Scripts("calls = {}\n" +
+		Start("calls = {}\n" +
 			"local function rec(name) return function(...) local a = {} for i, v in ipairs({...}) do a[i] = tostring(v) end calls[#calls + 1] = name .. '(' .. table.concat(a, ',') .. ')' end end\n" +
 			"sk = { setInputEnabled = rec('input') }\nsk_assetManager = { dump = rec('dump') }\n" +
 			"XYConsole = { SpeedCMD = rec('speed'), dumpBattleCMD = rec('battle'), AdvanceCMD = rec('switch') }\n");
@@ -163,7 +136,7 @@ public class PreviewTests : IDisposable
 		Frame("关闭");
 		Assert.False(console.Visible);
 		Assert.Equal("input(false) input(true) dump() speed(2) speed(1) speed(1) battle() switch(0,0) switch(1,0) switch(2,0) switch(0,1) input(false) input(true)",
-			scripts.doString("return table.concat(calls, ' ')")[0]);
+			Scripts.doString("return table.concat(calls, ' ')")[0]);
 		Frame();
 		Assert.Equal(new[] { "显示控制台" }, GUILayout.drawn);
 	}

@@ -1,15 +1,10 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
-public class RenderingTests
+public class RenderingTests : GameTest
 {
-	public RenderingTests() { PlayerLoop.Reset(); }
-
 	static Camera MainCamera()
 	{
 		return new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();

@@ -4,16 +4,12 @@ using UnityEngine.AI;
 using Xunit;
 using ZenreLor;
 
-public class SceneToolsTests : IDisposable
+public class SceneToolsTests : GameTest
 {
-	public SceneToolsTests() { PlayerLoop.Reset(); }
-
-	public void Dispose() { PlayerLoop.Reset(); }
-
 	// A Lua function using SKUnityTools as T, called with the given arguments through the scripts module.
 	static object[] Run(string body, params object[] args)
 	{
-		object[] f = StartTests.Scripts.doString("local T = ZenreLor.SKUnityTools return function(...) local a, b, c, d = ... " + body + " end");
+		object[] f = Scripts.doString("local T = ZenreLor.SKUnityTools return function(...) local a, b, c, d = ... " + body + " end");
 		return ((ISKFunction)f[0]).call(args);
 	}
 
@@ -28,7 +24,7 @@ public class SceneToolsTests : IDisposable
 	[Fact]
 	public void CreatesFindsInstantiatesAndDeletesObjects()
 	{
-		StartTests.Start("");
+		Start("");
 		GameObject prefab = Tree();
 		object[] r = Run(@"local c = T.instantiate(a, 'copy', {x = 1, y = 2, z = 3}, {x = 0, y = 0, z = 0, w = 1})
 			local d = T.instantiate(a)
@@ -51,7 +47,7 @@ public class SceneToolsTests : IDisposable
 	[Fact]
 	public void MovesTransformsAndLooksUpChildrenAndComponents()
 	{
-		StartTests.Start("");
+		Start("");
 		GameObject root = Tree(), kid = new GameObject("kid");
 		kid.transform.localPosition = new Vector3(5f, 5f, 5f);
 		kid.transform.localScale = new Vector3(2f, 2f, 2f);
@@ -75,7 +71,7 @@ public class SceneToolsTests : IDisposable
 	[Fact]
 	public void RandomRangesLayersAndAnimationSpeed()
 	{
-		StartTests.Start("");
+		Start("");
 		GameObject root = Tree();
 		Animation anim = root.AddComponent<Animation>();
 		anim.AddClip(new AnimationClip { name = "run", length = 1f }, "run");
@@ -97,7 +93,7 @@ public class SceneToolsTests : IDisposable
 	[Fact]
 	public void SavedDataSurvivesANewStart()
 	{
-		StartTests.Start("");
+		Start("");
 		object[] r = Run(@"T.setDataStr('name', 'ann') T.setDataInt('level', 7) T.setDataFloat('hp', 0.25)
 			T.saveData()
 			T.setDataStr('late', 'x')
@@ -114,7 +110,7 @@ public class SceneToolsTests : IDisposable
 	[Fact]
 	public void MemoryFogNavMeshClipsMeshCombiningAndTime()
 	{
-		StartTests.Start("");
+		Start("");
 		Vector3[] square = { new Vector3(0f, 0f, 0f), new Vector3(0f, 0f, 10f), new Vector3(10f, 0f, 10f), new Vector3(10f, 0f, 0f) };
 		NavMesh.SetTriangulation(new NavMeshTriangulation { vertices = square, indices = new[] { 0, 1, 2, 0, 2, 3 } });
 		Animation anim = new GameObject("a").AddComponent<Animation>();

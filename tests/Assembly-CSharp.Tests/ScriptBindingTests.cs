@@ -7,24 +7,20 @@ using Xunit;
 using ZenreLor;
 
 // Event bus, byte utilities, SDK data and animation, each driven from a Lua script through SKScripts.
-public class ScriptBindingTests : IDisposable
+public class ScriptBindingTests : GameTest
 {
-	readonly ISKScripts scripts;
-
 	public ScriptBindingTests()
 	{
-		PlayerLoop.Reset();
-		StartTests.Start("E, T, D = ZenreLor.SKEventManager, ZenreLor.SKEventType, ZenreLor.SKDelegate");
-		scripts = (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT);
+		Start("E, T, D = ZenreLor.SKEventManager, ZenreLor.SKEventType, ZenreLor.SKDelegate");
 	}
 
-	public void Dispose()
+	public override void Dispose()
 	{
 		SKEventManager.clear();
-		PlayerLoop.Reset();
+		base.Dispose();
 	}
 
-	object[] Run(string lua) { return scripts.doString(lua); }
+	static object[] Run(string lua) { return Scripts.doString(lua); }
 
 	[Fact]
 	public void EventBusCallsListenersOfAnEventInBothFormsUntilRemovedOrDone()

@@ -1,43 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
 using ZenreLor;
 
-public class StartTests : IDisposable
+public class StartTests : GameTest
 {
 	const string Main = "function onMessage(s, m) print('msg ' .. s .. ' ' .. m) end\n";
-	readonly List<string> logs = new List<string>();
-	readonly Application.LogCallback log;
-
-	public StartTests()
-	{
-		PlayerLoop.Reset();
-		log = (text, trace, type) => logs.Add(type + " " + text);
-		Application.logMessageReceived += log;
-	}
-
-	public void Dispose()
-	{
-		PlayerLoop.Reset();
-		Application.logMessageReceived -= log;
-	}
-
-	// Starts the game as the player does, with a ProjectData folder holding main.lua when given.
-	internal static GameObject Start(string mainLua)
-	{
-		string data = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(data + "/Scripts");
-		if (mainLua != null) File.WriteAllText(data + "/Scripts/main.lua", mainLua);
-		Application.dataPath = Application.persistentDataPath = Application.streamingAssetsPath = data;
-		GameObject go = new GameObject("SKStart");
-		go.AddComponent<SKStart>();
-		return go;
-	}
-
-	internal static ISKScripts Scripts { get { return (ISKScripts)SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT); } }
 
 	class Counter : SKModule
 	{

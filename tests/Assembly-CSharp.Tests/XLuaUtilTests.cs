@@ -3,10 +3,8 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class XLuaUtilTests
+public class XLuaUtilTests : GameTest
 {
-	public XLuaUtilTests() { PlayerLoop.Reset(); }
-
 	[Fact]
 	public void SetsAndGetsTransformValues()
 	{
@@ -30,7 +28,7 @@ public class XLuaUtilTests
 	[Fact]
 	public void SumsAndDeletesDirectories()
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "xlua-" + Guid.NewGuid().ToString("N"));
+		string dir = Path.Combine(temp, "xlua");
 		Directory.CreateDirectory(Path.Combine(dir, "sub"));
 		File.WriteAllText(Path.Combine(dir, "a.txt"), "abc");
 		File.WriteAllText(Path.Combine(dir, "sub", "b.txt"), "defgh");
