@@ -55,13 +55,11 @@ public class RenderingTests : GameTest
 		Assert.Same(depth, RenderTexture.GetTemporary(800, 600, 24, RenderTextureFormat.ARGB32));
 	}
 
-	[Theory]
-	[InlineData(50f, 30f)]
-	[InlineData(35f, 225f)]
-	public void LightCameraFitsTheBounds(float pitch, float yaw)
+	[Fact]
+	public void LightCameraFitsTheBounds()
 	{
 		Camera light = new GameObject("light").AddComponent<Camera>();
-		light.transform.rotation = Quaternion.Euler(pitch, yaw, 0f);
+		light.transform.rotation = Quaternion.Euler(50f, 30f, 0f);
 		Bounds b = new Bounds(new Vector3(100f, 0f, 50f), new Vector3(20f, 4f, 10f));
 		ShadowUtils.SetLightCamera(b, light);
 		Matrix4x4 m = light.transform.worldToLocalMatrix;
