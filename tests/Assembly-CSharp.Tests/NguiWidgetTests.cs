@@ -83,6 +83,9 @@ public class NguiWidgetTests : GameTest
 		UICamera.Notify(cells[3], "OnDrag", new Vector2(239.8f, 0f));
 		UICamera.Notify(cells[3], "OnPress", false);
 		Assert.Equal(0f, view.moveContainer.localPosition.x);
+		UICamera.Notify(cells[9], "OnClick", null);
+		PlayerLoop.RunFrame(2f);
+		Assert.Equal(-480f, view.moveContainer.localPosition.x, 3);
 	}
 
 	[Fact]
