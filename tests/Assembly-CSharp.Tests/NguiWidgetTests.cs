@@ -2,10 +2,8 @@ using System;
 using UnityEngine;
 using Xunit;
 
-public class NguiWidgetTests
+public class NguiWidgetTests : GameTest
 {
-	public NguiWidgetTests() { PlayerLoop.Reset(); }
-
 	[Fact]
 	public void LanguageSelectionListsKnownLanguagesAndSetsTheChosenOne()
 	{
@@ -85,6 +83,9 @@ public class NguiWidgetTests
 		UICamera.Notify(cells[3], "OnDrag", new Vector2(239.8f, 0f));
 		UICamera.Notify(cells[3], "OnPress", false);
 		Assert.Equal(0f, view.moveContainer.localPosition.x);
+		UICamera.Notify(cells[9], "OnClick", null);
+		PlayerLoop.RunFrame(2f);
+		Assert.Equal(-480f, view.moveContainer.localPosition.x, 3);
 	}
 
 	[Fact]
