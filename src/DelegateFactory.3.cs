@@ -7,7 +7,7 @@ using LuaInterface;
 
 /// <summary>
 /// Lua functions as C# delegates: each registered type builds a delegate that calls the function
-/// with its arguments and returns the first result as its return type.
+/// with its arguments (self first when given) and returns the first result as its return type.
 /// </summary>
 public partial class DelegateFactory
 {
@@ -21,12 +21,17 @@ public partial class DelegateFactory
 
     public static Delegate CreateDelegate(Type t, LuaFunction func = null)
     {
+        return CreateDelegate(t, func, null);
+    }
+
+    public static Delegate CreateDelegate(Type t, LuaFunction func, LuaTable self)
+    {
         DelegateCreate create;
         if (!dict.TryGetValue(t, out create))
         {
             throw new LuaException(string.Format("Delegate {0} not register", t.FullName));
         }
-        return create(func, null, false);
+        return create(func, self, self != null);
     }
 
     /// <summary>
@@ -45,132 +50,130 @@ public partial class DelegateFactory
         return obj;
     }
 
+    public static Delegate RemoveDelegate(Delegate obj, Delegate dg)
+    {
+        return Delegate.Remove(obj, dg);
+    }
+
     /// <summary>
     /// With no function the delegate does nothing and returns the default value.
     /// </summary>
-    static T Create<T>(LuaFunction func) where T : Delegate
+    static T Create<T>(LuaFunction func, LuaTable self) where T : Delegate
     {
         MethodInfo invoke = typeof(T).GetMethod("Invoke");
         ParameterExpression[] ps = Array.ConvertAll(invoke.GetParameters(), p => Expression.Parameter(p.ParameterType, p.Name));
         Expression body = Expression.Default(invoke.ReturnType);
         if (func != null)
         {
-            Expression[] args = Array.ConvertAll(ps, p => (Expression)Expression.Convert(p, typeof(object)));
-            body = Expression.Call(Expression.Constant(func), typeof(LuaFunction).GetMethod("Call"), Expression.NewArrayInit(typeof(object), args));
-            if (invoke.ReturnType != typeof(void))
-            {
-                body = Expression.Call(typeof(DelegateFactory).GetMethod("Result", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(invoke.ReturnType), body);
-            }
+            List<Expression> args = new List<Expression>();
+            if (self != null) args.Add(Expression.Constant(self, typeof(object)));
+            foreach (ParameterExpression p in ps) args.Add(Expression.Convert(p, typeof(object)));
+            // The result is read off the Lua stack as the return type, as a wrap reads an argument.
+            MethodInfo call = invoke.ReturnType == typeof(void) ? typeof(LuaFunction).GetMethod("Call")
+                : typeof(LuaFunction).GetMethod("Invoke", 1, new[] { typeof(object[]) }).MakeGenericMethod(invoke.ReturnType);
+            body = Expression.Call(Expression.Constant(func), call, Expression.NewArrayInit(typeof(object), args));
         }
         T d = Expression.Lambda<T>(body, ps).Compile();
         if (func != null) funcs.Add(d, func);
         return d;
     }
 
-    static R Result<R>(object[] ret)
-    {
-        object v = ret.Length > 0 ? ret[0] : null;
-        if (v == null) return default(R);
-        if (v is R) return (R)v;
-        return (R)Convert.ChangeType(v, typeof(R));
-    }
-
-    System.Action System_Action(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action>(func); }
-    UnityEngine.Events.UnityAction UnityEngine_Events_UnityAction(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Events.UnityAction>(func); }
-    System.Predicate<int> System_Predicate_int(LuaFunction func, LuaTable self, bool flag) { return Create<System.Predicate<int>>(func); }
-    System.Action<int> System_Action_int(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action<int>>(func); }
-    System.Comparison<int> System_Comparison_int(LuaFunction func, LuaTable self, bool flag) { return Create<System.Comparison<int>>(func); }
-    System.Func<int, int> System_Func_int_int(LuaFunction func, LuaTable self, bool flag) { return Create<System.Func<int, int>>(func); }
-    UnityEngine.Camera.CameraCallback UnityEngine_Camera_CameraCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Camera.CameraCallback>(func); }
-    UnityEngine.Application.LowMemoryCallback UnityEngine_Application_LowMemoryCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Application.LowMemoryCallback>(func); }
-    UnityEngine.Application.AdvertisingIdentifierCallback UnityEngine_Application_AdvertisingIdentifierCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Application.AdvertisingIdentifierCallback>(func); }
-    UnityEngine.Application.LogCallback UnityEngine_Application_LogCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Application.LogCallback>(func); }
-    UnityEngine.AudioClip.PCMReaderCallback UnityEngine_AudioClip_PCMReaderCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.AudioClip.PCMReaderCallback>(func); }
-    UnityEngine.AudioClip.PCMSetPositionCallback UnityEngine_AudioClip_PCMSetPositionCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.AudioClip.PCMSetPositionCallback>(func); }
-    System.Action<ZenreLor.ISKAssetsRequest> System_Action_ZenreLor_ISKAssetsRequest(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action<ZenreLor.ISKAssetsRequest>>(func); }
-    ZenreLor.SKNetwork.DecodeDelegate ZenreLor_SKNetwork_DecodeDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork.DecodeDelegate>(func); }
-    ZenreLor.SKNetwork_Socket.ConnectOKCall ZenreLor_SKNetwork_Socket_ConnectOKCall(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork_Socket.ConnectOKCall>(func); }
-    ZenreLor.SKNetwork_Socket.DisconnectCall ZenreLor_SKNetwork_Socket_DisconnectCall(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork_Socket.DisconnectCall>(func); }
-    ZenreLor.SKNetwork_Socket.ReceivedCall ZenreLor_SKNetwork_Socket_ReceivedCall(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork_Socket.ReceivedCall>(func); }
-    ZenreLor.SKNetwork_Socket.ErrorCall ZenreLor_SKNetwork_Socket_ErrorCall(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork_Socket.ErrorCall>(func); }
-    ZenreLor.SKThreadFunction.SKThreadVoidDelegate ZenreLor_SKThreadFunction_SKThreadVoidDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKThreadFunction.SKThreadVoidDelegate>(func); }
-    UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode>>(func); }
-    UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene>>(func); }
-    UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene>>(func); }
-    System.Predicate<EventDelegate> System_Predicate_EventDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<System.Predicate<EventDelegate>>(func); }
-    System.Action<EventDelegate> System_Action_EventDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action<EventDelegate>>(func); }
-    System.Comparison<EventDelegate> System_Comparison_EventDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<System.Comparison<EventDelegate>>(func); }
-    UIWidget.OnDimensionsChanged UIWidget_OnDimensionsChanged(LuaFunction func, LuaTable self, bool flag) { return Create<UIWidget.OnDimensionsChanged>(func); }
-    UIWidget.OnPostFillCallback UIWidget_OnPostFillCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UIWidget.OnPostFillCallback>(func); }
-    UIDrawCall.OnRenderCallback UIDrawCall_OnRenderCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UIDrawCall.OnRenderCallback>(func); }
-    UIWidget.HitCheck UIWidget_HitCheck(LuaFunction func, LuaTable self, bool flag) { return Create<UIWidget.HitCheck>(func); }
-    UICamera.GetKeyStateFunc UICamera_GetKeyStateFunc(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetKeyStateFunc>(func); }
-    UICamera.GetAxisFunc UICamera_GetAxisFunc(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetAxisFunc>(func); }
-    UICamera.GetAnyKeyFunc UICamera_GetAnyKeyFunc(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetAnyKeyFunc>(func); }
-    UICamera.OnScreenResize UICamera_OnScreenResize(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.OnScreenResize>(func); }
-    UICamera.OnCustomInput UICamera_OnCustomInput(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.OnCustomInput>(func); }
-    UICamera.OnSchemeChange UICamera_OnSchemeChange(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.OnSchemeChange>(func); }
-    UICamera.VoidDelegate UICamera_VoidDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.VoidDelegate>(func); }
-    UICamera.BoolDelegate UICamera_BoolDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.BoolDelegate>(func); }
-    UICamera.FloatDelegate UICamera_FloatDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.FloatDelegate>(func); }
-    UICamera.VectorDelegate UICamera_VectorDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.VectorDelegate>(func); }
-    UICamera.ObjectDelegate UICamera_ObjectDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.ObjectDelegate>(func); }
-    UICamera.KeyCodeDelegate UICamera_KeyCodeDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.KeyCodeDelegate>(func); }
-    UICamera.MoveDelegate UICamera_MoveDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.MoveDelegate>(func); }
-    UICamera.GetTouchCountCallback UICamera_GetTouchCountCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetTouchCountCallback>(func); }
-    UICamera.GetTouchCallback UICamera_GetTouchCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetTouchCallback>(func); }
-    UIProgressBar.OnDragFinished UIProgressBar_OnDragFinished(LuaFunction func, LuaTable self, bool flag) { return Create<UIProgressBar.OnDragFinished>(func); }
-    UIGrid.OnReposition UIGrid_OnReposition(LuaFunction func, LuaTable self, bool flag) { return Create<UIGrid.OnReposition>(func); }
-    System.Comparison<UnityEngine.Transform> System_Comparison_UnityEngine_Transform(LuaFunction func, LuaTable self, bool flag) { return Create<System.Comparison<UnityEngine.Transform>>(func); }
-    UIInput.OnValidate UIInput_OnValidate(LuaFunction func, LuaTable self, bool flag) { return Create<UIInput.OnValidate>(func); }
-    UIScrollView.OnDragNotification UIScrollView_OnDragNotification(LuaFunction func, LuaTable self, bool flag) { return Create<UIScrollView.OnDragNotification>(func); }
-    UIPanel.OnGeometryUpdated UIPanel_OnGeometryUpdated(LuaFunction func, LuaTable self, bool flag) { return Create<UIPanel.OnGeometryUpdated>(func); }
-    UIPanel.OnClippingMoved UIPanel_OnClippingMoved(LuaFunction func, LuaTable self, bool flag) { return Create<UIPanel.OnClippingMoved>(func); }
-    EventDelegate.Callback EventDelegate_Callback(LuaFunction func, LuaTable self, bool flag) { return Create<EventDelegate.Callback>(func); }
-    UIWrapContent.OnInitializeItem UIWrapContent_OnInitializeItem(LuaFunction func, LuaTable self, bool flag) { return Create<UIWrapContent.OnInitializeItem>(func); }
-    UIToggle.Validate UIToggle_Validate(LuaFunction func, LuaTable self, bool flag) { return Create<UIToggle.Validate>(func); }
-    UIEventListener.VoidDelegate UIEventListener_VoidDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.VoidDelegate>(func); }
-    UIEventListener.BoolDelegate UIEventListener_BoolDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.BoolDelegate>(func); }
-    UIEventListener.FloatDelegate UIEventListener_FloatDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.FloatDelegate>(func); }
-    UIEventListener.VectorDelegate UIEventListener_VectorDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.VectorDelegate>(func); }
-    UIEventListener.ObjectDelegate UIEventListener_ObjectDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.ObjectDelegate>(func); }
-    UIEventListener.KeyCodeDelegate UIEventListener_KeyCodeDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.KeyCodeDelegate>(func); }
-    UITable.OnReposition UITable_OnReposition(LuaFunction func, LuaTable self, bool flag) { return Create<UITable.OnReposition>(func); }
-    DG.Tweening.Core.DOGetter<float> DG_Tweening_Core_DOGetter_float(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<float>>(func); }
-    DG.Tweening.Core.DOSetter<float> DG_Tweening_Core_DOSetter_float(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<float>>(func); }
-    DG.Tweening.Core.DOGetter<double> DG_Tweening_Core_DOGetter_double(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<double>>(func); }
-    DG.Tweening.Core.DOSetter<double> DG_Tweening_Core_DOSetter_double(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<double>>(func); }
-    DG.Tweening.Core.DOGetter<int> DG_Tweening_Core_DOGetter_int(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<int>>(func); }
-    DG.Tweening.Core.DOSetter<int> DG_Tweening_Core_DOSetter_int(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<int>>(func); }
-    DG.Tweening.Core.DOGetter<uint> DG_Tweening_Core_DOGetter_uint(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<uint>>(func); }
-    DG.Tweening.Core.DOSetter<uint> DG_Tweening_Core_DOSetter_uint(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<uint>>(func); }
-    DG.Tweening.Core.DOGetter<long> DG_Tweening_Core_DOGetter_long(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<long>>(func); }
-    DG.Tweening.Core.DOSetter<long> DG_Tweening_Core_DOSetter_long(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<long>>(func); }
-    DG.Tweening.Core.DOGetter<ulong> DG_Tweening_Core_DOGetter_ulong(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<ulong>>(func); }
-    DG.Tweening.Core.DOSetter<ulong> DG_Tweening_Core_DOSetter_ulong(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<ulong>>(func); }
-    DG.Tweening.Core.DOGetter<string> DG_Tweening_Core_DOGetter_string(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<string>>(func); }
-    DG.Tweening.Core.DOSetter<string> DG_Tweening_Core_DOSetter_string(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<string>>(func); }
-    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector2Wrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_Vector2Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector2Wrapper>>(func); }
-    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector2Wrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_Vector2Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector2Wrapper>>(func); }
-    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector3Wrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_Vector3Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector3Wrapper>>(func); }
-    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector3Wrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_Vector3Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector3Wrapper>>(func); }
-    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector4Wrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_Vector4Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector4Wrapper>>(func); }
-    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector4Wrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_Vector4Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector4Wrapper>>(func); }
-    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.QuaternionWrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_QuaternionWrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.QuaternionWrapper>>(func); }
-    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.QuaternionWrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_QuaternionWrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.QuaternionWrapper>>(func); }
-    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.ColorWrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_ColorWrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.ColorWrapper>>(func); }
-    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.ColorWrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_ColorWrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.ColorWrapper>>(func); }
-    DG.Tweening.Core.DOGetter<UnityEngine.Rect> DG_Tweening_Core_DOGetter_UnityEngine_Rect(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<UnityEngine.Rect>>(func); }
-    DG.Tweening.Core.DOSetter<UnityEngine.Rect> DG_Tweening_Core_DOSetter_UnityEngine_Rect(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<UnityEngine.Rect>>(func); }
-    DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> DG_Tweening_Core_DOGetter_UnityEngine_RectOffset(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>>(func); }
-    DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> DG_Tweening_Core_DOSetter_UnityEngine_RectOffset(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>>(func); }
-    DG.Tweening.Core.DOGetter<UnityEngine.Vector3> DG_Tweening_Core_DOGetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<UnityEngine.Vector3>>(func); }
-    DG.Tweening.Core.DOSetter<UnityEngine.Vector3> DG_Tweening_Core_DOSetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<UnityEngine.Vector3>>(func); }
-    DG.Tweening.TweenCallback DG_Tweening_TweenCallback(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.TweenCallback>(func); }
-    DG.Tweening.TweenCallback<int> DG_Tweening_TweenCallback_int(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.TweenCallback<int>>(func); }
-    System.Predicate<string> System_Predicate_string(LuaFunction func, LuaTable self, bool flag) { return Create<System.Predicate<string>>(func); }
-    System.Action<string> System_Action_string(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action<string>>(func); }
-    System.Comparison<string> System_Comparison_string(LuaFunction func, LuaTable self, bool flag) { return Create<System.Comparison<string>>(func); }
+    System.Action System_Action(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action>(func, self); }
+    UnityEngine.Events.UnityAction UnityEngine_Events_UnityAction(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Events.UnityAction>(func, self); }
+    System.Predicate<int> System_Predicate_int(LuaFunction func, LuaTable self, bool flag) { return Create<System.Predicate<int>>(func, self); }
+    System.Action<int> System_Action_int(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action<int>>(func, self); }
+    System.Comparison<int> System_Comparison_int(LuaFunction func, LuaTable self, bool flag) { return Create<System.Comparison<int>>(func, self); }
+    System.Func<int, int> System_Func_int_int(LuaFunction func, LuaTable self, bool flag) { return Create<System.Func<int, int>>(func, self); }
+    UnityEngine.Camera.CameraCallback UnityEngine_Camera_CameraCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Camera.CameraCallback>(func, self); }
+    UnityEngine.Application.LowMemoryCallback UnityEngine_Application_LowMemoryCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Application.LowMemoryCallback>(func, self); }
+    UnityEngine.Application.AdvertisingIdentifierCallback UnityEngine_Application_AdvertisingIdentifierCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Application.AdvertisingIdentifierCallback>(func, self); }
+    UnityEngine.Application.LogCallback UnityEngine_Application_LogCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Application.LogCallback>(func, self); }
+    UnityEngine.AudioClip.PCMReaderCallback UnityEngine_AudioClip_PCMReaderCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.AudioClip.PCMReaderCallback>(func, self); }
+    UnityEngine.AudioClip.PCMSetPositionCallback UnityEngine_AudioClip_PCMSetPositionCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.AudioClip.PCMSetPositionCallback>(func, self); }
+    System.Action<ZenreLor.ISKAssetsRequest> System_Action_ZenreLor_ISKAssetsRequest(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action<ZenreLor.ISKAssetsRequest>>(func, self); }
+    ZenreLor.SKNetwork.DecodeDelegate ZenreLor_SKNetwork_DecodeDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork.DecodeDelegate>(func, self); }
+    ZenreLor.SKNetwork_Socket.ConnectOKCall ZenreLor_SKNetwork_Socket_ConnectOKCall(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork_Socket.ConnectOKCall>(func, self); }
+    ZenreLor.SKNetwork_Socket.DisconnectCall ZenreLor_SKNetwork_Socket_DisconnectCall(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork_Socket.DisconnectCall>(func, self); }
+    ZenreLor.SKNetwork_Socket.ReceivedCall ZenreLor_SKNetwork_Socket_ReceivedCall(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork_Socket.ReceivedCall>(func, self); }
+    ZenreLor.SKNetwork_Socket.ErrorCall ZenreLor_SKNetwork_Socket_ErrorCall(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKNetwork_Socket.ErrorCall>(func, self); }
+    ZenreLor.SKThreadFunction.SKThreadVoidDelegate ZenreLor_SKThreadFunction_SKThreadVoidDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<ZenreLor.SKThreadFunction.SKThreadVoidDelegate>(func, self); }
+    UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode>>(func, self); }
+    UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene>>(func, self); }
+    UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene(LuaFunction func, LuaTable self, bool flag) { return Create<UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene>>(func, self); }
+    System.Predicate<EventDelegate> System_Predicate_EventDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<System.Predicate<EventDelegate>>(func, self); }
+    System.Action<EventDelegate> System_Action_EventDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action<EventDelegate>>(func, self); }
+    System.Comparison<EventDelegate> System_Comparison_EventDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<System.Comparison<EventDelegate>>(func, self); }
+    UIWidget.OnDimensionsChanged UIWidget_OnDimensionsChanged(LuaFunction func, LuaTable self, bool flag) { return Create<UIWidget.OnDimensionsChanged>(func, self); }
+    UIWidget.OnPostFillCallback UIWidget_OnPostFillCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UIWidget.OnPostFillCallback>(func, self); }
+    UIDrawCall.OnRenderCallback UIDrawCall_OnRenderCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UIDrawCall.OnRenderCallback>(func, self); }
+    UIWidget.HitCheck UIWidget_HitCheck(LuaFunction func, LuaTable self, bool flag) { return Create<UIWidget.HitCheck>(func, self); }
+    UICamera.GetKeyStateFunc UICamera_GetKeyStateFunc(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetKeyStateFunc>(func, self); }
+    UICamera.GetAxisFunc UICamera_GetAxisFunc(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetAxisFunc>(func, self); }
+    UICamera.GetAnyKeyFunc UICamera_GetAnyKeyFunc(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetAnyKeyFunc>(func, self); }
+    UICamera.OnScreenResize UICamera_OnScreenResize(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.OnScreenResize>(func, self); }
+    UICamera.OnCustomInput UICamera_OnCustomInput(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.OnCustomInput>(func, self); }
+    UICamera.OnSchemeChange UICamera_OnSchemeChange(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.OnSchemeChange>(func, self); }
+    UICamera.VoidDelegate UICamera_VoidDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.VoidDelegate>(func, self); }
+    UICamera.BoolDelegate UICamera_BoolDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.BoolDelegate>(func, self); }
+    UICamera.FloatDelegate UICamera_FloatDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.FloatDelegate>(func, self); }
+    UICamera.VectorDelegate UICamera_VectorDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.VectorDelegate>(func, self); }
+    UICamera.ObjectDelegate UICamera_ObjectDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.ObjectDelegate>(func, self); }
+    UICamera.KeyCodeDelegate UICamera_KeyCodeDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.KeyCodeDelegate>(func, self); }
+    UICamera.MoveDelegate UICamera_MoveDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.MoveDelegate>(func, self); }
+    UICamera.GetTouchCountCallback UICamera_GetTouchCountCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetTouchCountCallback>(func, self); }
+    UICamera.GetTouchCallback UICamera_GetTouchCallback(LuaFunction func, LuaTable self, bool flag) { return Create<UICamera.GetTouchCallback>(func, self); }
+    UIProgressBar.OnDragFinished UIProgressBar_OnDragFinished(LuaFunction func, LuaTable self, bool flag) { return Create<UIProgressBar.OnDragFinished>(func, self); }
+    UIGrid.OnReposition UIGrid_OnReposition(LuaFunction func, LuaTable self, bool flag) { return Create<UIGrid.OnReposition>(func, self); }
+    System.Comparison<UnityEngine.Transform> System_Comparison_UnityEngine_Transform(LuaFunction func, LuaTable self, bool flag) { return Create<System.Comparison<UnityEngine.Transform>>(func, self); }
+    UIInput.OnValidate UIInput_OnValidate(LuaFunction func, LuaTable self, bool flag) { return Create<UIInput.OnValidate>(func, self); }
+    UIScrollView.OnDragNotification UIScrollView_OnDragNotification(LuaFunction func, LuaTable self, bool flag) { return Create<UIScrollView.OnDragNotification>(func, self); }
+    UIPanel.OnGeometryUpdated UIPanel_OnGeometryUpdated(LuaFunction func, LuaTable self, bool flag) { return Create<UIPanel.OnGeometryUpdated>(func, self); }
+    UIPanel.OnClippingMoved UIPanel_OnClippingMoved(LuaFunction func, LuaTable self, bool flag) { return Create<UIPanel.OnClippingMoved>(func, self); }
+    EventDelegate.Callback EventDelegate_Callback(LuaFunction func, LuaTable self, bool flag) { return Create<EventDelegate.Callback>(func, self); }
+    UIWrapContent.OnInitializeItem UIWrapContent_OnInitializeItem(LuaFunction func, LuaTable self, bool flag) { return Create<UIWrapContent.OnInitializeItem>(func, self); }
+    UIToggle.Validate UIToggle_Validate(LuaFunction func, LuaTable self, bool flag) { return Create<UIToggle.Validate>(func, self); }
+    UIEventListener.VoidDelegate UIEventListener_VoidDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.VoidDelegate>(func, self); }
+    UIEventListener.BoolDelegate UIEventListener_BoolDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.BoolDelegate>(func, self); }
+    UIEventListener.FloatDelegate UIEventListener_FloatDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.FloatDelegate>(func, self); }
+    UIEventListener.VectorDelegate UIEventListener_VectorDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.VectorDelegate>(func, self); }
+    UIEventListener.ObjectDelegate UIEventListener_ObjectDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.ObjectDelegate>(func, self); }
+    UIEventListener.KeyCodeDelegate UIEventListener_KeyCodeDelegate(LuaFunction func, LuaTable self, bool flag) { return Create<UIEventListener.KeyCodeDelegate>(func, self); }
+    UITable.OnReposition UITable_OnReposition(LuaFunction func, LuaTable self, bool flag) { return Create<UITable.OnReposition>(func, self); }
+    DG.Tweening.Core.DOGetter<float> DG_Tweening_Core_DOGetter_float(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<float>>(func, self); }
+    DG.Tweening.Core.DOSetter<float> DG_Tweening_Core_DOSetter_float(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<float>>(func, self); }
+    DG.Tweening.Core.DOGetter<double> DG_Tweening_Core_DOGetter_double(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<double>>(func, self); }
+    DG.Tweening.Core.DOSetter<double> DG_Tweening_Core_DOSetter_double(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<double>>(func, self); }
+    DG.Tweening.Core.DOGetter<int> DG_Tweening_Core_DOGetter_int(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<int>>(func, self); }
+    DG.Tweening.Core.DOSetter<int> DG_Tweening_Core_DOSetter_int(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<int>>(func, self); }
+    DG.Tweening.Core.DOGetter<uint> DG_Tweening_Core_DOGetter_uint(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<uint>>(func, self); }
+    DG.Tweening.Core.DOSetter<uint> DG_Tweening_Core_DOSetter_uint(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<uint>>(func, self); }
+    DG.Tweening.Core.DOGetter<long> DG_Tweening_Core_DOGetter_long(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<long>>(func, self); }
+    DG.Tweening.Core.DOSetter<long> DG_Tweening_Core_DOSetter_long(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<long>>(func, self); }
+    DG.Tweening.Core.DOGetter<ulong> DG_Tweening_Core_DOGetter_ulong(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<ulong>>(func, self); }
+    DG.Tweening.Core.DOSetter<ulong> DG_Tweening_Core_DOSetter_ulong(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<ulong>>(func, self); }
+    DG.Tweening.Core.DOGetter<string> DG_Tweening_Core_DOGetter_string(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<string>>(func, self); }
+    DG.Tweening.Core.DOSetter<string> DG_Tweening_Core_DOSetter_string(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<string>>(func, self); }
+    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector2Wrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_Vector2Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector2Wrapper>>(func, self); }
+    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector2Wrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_Vector2Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector2Wrapper>>(func, self); }
+    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector3Wrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_Vector3Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector3Wrapper>>(func, self); }
+    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector3Wrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_Vector3Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector3Wrapper>>(func, self); }
+    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector4Wrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_Vector4Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.Vector4Wrapper>>(func, self); }
+    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector4Wrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_Vector4Wrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.Vector4Wrapper>>(func, self); }
+    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.QuaternionWrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_QuaternionWrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.QuaternionWrapper>>(func, self); }
+    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.QuaternionWrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_QuaternionWrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.QuaternionWrapper>>(func, self); }
+    DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.ColorWrapper> DG_Tweening_Core_DOGetter_DG_Tweening_Core_Surrogates_ColorWrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<DG.Tweening.Core.Surrogates.ColorWrapper>>(func, self); }
+    DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.ColorWrapper> DG_Tweening_Core_DOSetter_DG_Tweening_Core_Surrogates_ColorWrapper(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<DG.Tweening.Core.Surrogates.ColorWrapper>>(func, self); }
+    DG.Tweening.Core.DOGetter<UnityEngine.Rect> DG_Tweening_Core_DOGetter_UnityEngine_Rect(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<UnityEngine.Rect>>(func, self); }
+    DG.Tweening.Core.DOSetter<UnityEngine.Rect> DG_Tweening_Core_DOSetter_UnityEngine_Rect(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<UnityEngine.Rect>>(func, self); }
+    DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> DG_Tweening_Core_DOGetter_UnityEngine_RectOffset(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>>(func, self); }
+    DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> DG_Tweening_Core_DOSetter_UnityEngine_RectOffset(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>>(func, self); }
+    DG.Tweening.Core.DOGetter<UnityEngine.Vector3> DG_Tweening_Core_DOGetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOGetter<UnityEngine.Vector3>>(func, self); }
+    DG.Tweening.Core.DOSetter<UnityEngine.Vector3> DG_Tweening_Core_DOSetter_UnityEngine_Vector3(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.Core.DOSetter<UnityEngine.Vector3>>(func, self); }
+    DG.Tweening.TweenCallback DG_Tweening_TweenCallback(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.TweenCallback>(func, self); }
+    DG.Tweening.TweenCallback<int> DG_Tweening_TweenCallback_int(LuaFunction func, LuaTable self, bool flag) { return Create<DG.Tweening.TweenCallback<int>>(func, self); }
+    System.Predicate<string> System_Predicate_string(LuaFunction func, LuaTable self, bool flag) { return Create<System.Predicate<string>>(func, self); }
+    System.Action<string> System_Action_string(LuaFunction func, LuaTable self, bool flag) { return Create<System.Action<string>>(func, self); }
+    System.Comparison<string> System_Comparison_string(LuaFunction func, LuaTable self, bool flag) { return Create<System.Comparison<string>>(func, self); }
 
     bool Check_System_Action(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(System.Action), L, pos); }
     bool Check_UnityEngine_Events_UnityAction(IntPtr L, int pos) { return TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction), L, pos); }

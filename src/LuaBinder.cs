@@ -21,6 +21,10 @@ public static class LuaBinder
 		ZenreLor_SKAssetsFileHeaderWrap.Register(L);
 		ZenreLor_SKDownloadWrap.Register(L);
 		ZenreLor_SKUnityToolsWrap.Register(L);
+		L.BeginModule("SKPlatform");
+		L.BeginEnum(typeof(ZenreLor.SKPlatform.PlatformName));
+		L.EndEnum();
+		L.EndModule();
 		L.EndModule();
 		L.BeginModule("UnityEngine");
 		L.BeginEnum(typeof(UnityEngine.QueueMode));

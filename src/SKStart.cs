@@ -11,6 +11,8 @@ public class SKStart : MonoBehaviour {
     DelegateFactory.Init();
     DelegateProxy.CreateProxy = DelegateFactory.CreateDelegate;
     DelegateProxy.RemoveProxy = DelegateFactory.RemoveDelegate;
+    DelegateProxy.CreateProxyEx = DelegateFactory.CreateDelegate;
+    DelegateProxy.RemoveProxyEx = DelegateFactory.RemoveDelegate;
     BinderProxy.proxy = LuaBinder.Bind;
 
     SKApp.gameInit(this, SKPlatform.PlatformName.Android);

@@ -15,6 +15,7 @@ namespace ZenreLor
 
 		public bool init()
 		{
+			clear() ;
 			mState = new LuaState() ;
 			LuaDebugDelegate.OnLuaStateInited( mState.L ) ;
 			BinderProxy.Bind( mState ) ;

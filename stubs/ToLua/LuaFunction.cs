@@ -69,25 +69,28 @@ namespace LuaInterface
 		public void PCall()
 		{
 			Lua l = state.lua;
-			if (l.PCall(l.GetTop() - top - 2, -1, top + 1) != LuaStatus.OK)
+			if (state.Run(l.GetTop() - top - 2, top + 1) != LuaStatus.OK)
 			{
 				string m = LuaState.Str(l, -1);
-				l.SetTop(top);
+				state.Settle(top);
 				throw new LuaException(m);
 			}
 		}
 
-		public void EndPCall() { state.lua.SetTop(top); }
+		public void EndPCall() { state.Settle(top); }
 
-		public R1 Invoke<T1, R1>(T1 arg1)
+		// The first result is read as R, the way a wrap reads an argument of that type.
+		public R Invoke<R>(params object[] args)
 		{
 			BeginPCall();
-			state.PushAny(state.lua, arg1);
+			foreach (object a in args) state.PushAny(state.lua, a);
 			PCall();
-			R1 r = state.lua.GetTop() > top + 1 ? state.To<R1>(state.lua, top + 2) : default(R1);
+			R r = state.lua.GetTop() > top + 1 ? state.To<R>(state.lua, top + 2) : default(R);
 			EndPCall();
 			return r;
 		}
+
+		public R1 Invoke<T1, R1>(T1 arg1) { return Invoke<R1>(arg1); }
 
 		public object[] Call(params object[] args)
 		{

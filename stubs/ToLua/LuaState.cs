@@ -66,6 +66,9 @@ return wrap, class, var, function(c, b) base[c] = b end, types, function(m) retu
 
 		internal Lua lua;
 		internal int traceRef;
+		// Calls into Lua now running; a Dispose meanwhile (a script released the game) waits for them.
+		int calls;
+		bool closing;
 		int wrapRef, classRef, varRef, baseRef, typesRef, cacheRef, nextId;
 		readonly List<Delegate> keep = new List<Delegate>();
 		readonly Dictionary<int, object> objs = new Dictionary<int, object>();
@@ -293,16 +296,30 @@ end");
 			int fn = lua.GetTop() - nargs;
 			lua.RawGetInteger(Reg, traceRef);
 			lua.Insert(fn);
-			if (lua.PCall(nargs, -1, fn) != LuaStatus.OK)
+			if (Run(nargs, fn) != LuaStatus.OK)
 			{
 				string m = Str(lua, -1);
-				lua.SetTop(fn - 1);
+				Settle(fn - 1);
 				throw new LuaException(m);
 			}
 			object[] r = new object[lua.GetTop() - fn];
 			for (int i = 0; i < r.Length; i++) r[i] = ToAny(lua, fn + 1 + i);
-			lua.SetTop(fn - 1);
+			Settle(fn - 1);
 			return r;
+		}
+
+		internal LuaStatus Run(int nargs, int msgh)
+		{
+			calls++;
+			try { return lua.PCall(nargs, -1, msgh); }
+			finally { calls--; }
+		}
+
+		// Drops a call's results; a state disposed during the call closes once no call runs.
+		internal void Settle(int top)
+		{
+			lua.SetTop(top);
+			if (closing && calls == 0) Dispose();
 		}
 
 		public void AddLoader(Func<string, byte[]> loader)
@@ -335,6 +352,8 @@ end");
 		public void Dispose()
 		{
 			if (lua == null) return;
+			closing = calls > 0;
+			if (closing) return;
 			IntPtr h = lua.Handle;
 			lua.Close();
 			states.Remove(h);
@@ -363,12 +382,17 @@ end");
 			}
 		}
 
+		// A value read as R, as the wraps read an argument: integers exact, a Vector3 from its table.
 		internal R To<R>(Lua l, int idx)
 		{
-			object v = typeof(R) == typeof(long) && l.IsInteger(idx) ? l.ToInteger(idx) : ToAny(l, idx);
+			Type t = typeof(R);
+			object v;
+			if (t == typeof(UnityEngine.Vector3)) v = ToLua.ToVector3(l.Handle, idx);
+			else if (t.IsPrimitive && l.IsInteger(idx)) v = t == typeof(ulong) ? unchecked((ulong)l.ToInteger(idx)) : (object)l.ToInteger(idx);
+			else v = ToAny(l, idx);
 			if (v == null) return default(R);
 			if (v is R r) return r;
-			return (R)Convert.ChangeType(v, typeof(R));
+			return (R)Convert.ChangeType(v, t);
 		}
 
 		internal void PushAny(Lua l, object o)

@@ -101,6 +101,40 @@ public class StartTests : GameTest
 	}
 
 	[Fact]
+	public void DelegateResultsKeepTheirTypeAndTakeASelfTable()
+	{
+		Start("function big() return (1 << 53) + 1 end function vec() return {x = 1, y = 2, z = 3} end function same(t, i, c) return c end function addk(self, x) return self.k + x end");
+		LuaState L = LuaClient.GetMainState();
+		Assert.Equal((1L << 53) + 1, ((DG.Tweening.Core.DOGetter<long>)DelegateProxy.CreateDelegate(typeof(DG.Tweening.Core.DOGetter<long>), L.GetFunction("big")))());
+		Assert.Equal(new Vector3(1, 2, 3), ((DG.Tweening.Core.DOGetter<Vector3>)DelegateProxy.CreateDelegate(typeof(DG.Tweening.Core.DOGetter<Vector3>), L.GetFunction("vec")))());
+		Assert.Equal('x', ((UIInput.OnValidate)DelegateProxy.CreateDelegate(typeof(UIInput.OnValidate), L.GetFunction("same")))("", 0, 'x'));
+
+		Func<int, int> add = (Func<int, int>)DelegateProxy.CreateDelegate(typeof(Func<int, int>), L.GetFunction("addk"), (LuaTable)L.DoString("return {k = 10}")[0]);
+		Assert.Equal(12, add(2));
+		Func<int, int> both = add + (x => -x);
+		Assert.Equal(-2, ((Func<int, int>)DelegateProxy.RemoveDelegate(both, add))(2));
+		Assert.Null(DelegateProxy.RemoveDelegate(add, (Delegate)add));
+	}
+
+	[Fact]
+	public void ScriptsRestartAndReleaseTheGame()
+	{
+		Start(Main + "n = 1");
+		Scripts.doString("n = 2");
+		object[] r = Scripts.doString("return ZenreLor.SKApp.gameInit(ZenreLor.SKApp.behaviour, ZenreLor.SKPlatform.PlatformName.Android), n");
+		Assert.Equal(new object[] { true, 2.0 }, r);
+		Assert.Equal(2, logs.FindAll(l => l == "Log msg SKApp start").Count);
+		Assert.Equal(1.0, Scripts.doString("return n")[0]);
+
+		Scripts.doString("ZenreLor.SKApp.gameRelease() print('after release')");
+		Assert.Equal("Log after release", logs[logs.IndexOf("Log msg SKApp release") + 1]);
+		Assert.Null(SKObject.sGetObject(SKConfig_Module.MODULE_SCTIPT));
+		Assert.Null(LuaClient.GetMainState());
+		PlayerLoop.RunFrame(0.1f);
+		PlayerLoop.Quit();
+	}
+
+	[Fact]
 	public void ScriptErrorsAreLoggedAndTheGameGoesOn()
 	{
 		Start("error('boom')");
