@@ -101,6 +101,15 @@ namespace UnityEngine
 
 		T Get<T>(string name) { object v; return mValues.TryGetValue(name, out v) ? (T)v : default(T); }
 
+		internal Renderer mOwner;
+
+		internal Material Instance(Renderer owner)
+		{
+			Material copy = (Material)Clone(new Dictionary<Object, Object>());
+			copy.mOwner = owner;
+			return copy;
+		}
+
 		internal override Object Clone(Dictionary<Object, Object> map)
 		{
 			Material copy = (Material)base.Clone(map);
@@ -150,7 +159,18 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public Material[] materials { get; set; } = new Material[0];
+		Material[] mMaterials = new Material[0];
+
+		/// <summary>The first read gives this renderer its own copies of the materials it was given, as in the engine.</summary>
+		public Material[] materials
+		{
+			get
+			{
+				mMaterials = System.Array.ConvertAll(mMaterials, m => m.mOwner == this ? m : m.Instance(this));
+				return (Material[])mMaterials.Clone();
+			}
+			set { mMaterials = value; }
+		}
 		public Material material { get { return materials[0]; } }
 	}
 

@@ -24,6 +24,10 @@ public class MapLightToolTests : GameTest
 		lit.SetColor("g_modellightcolor", Color.white);
 		Material plain = new Material(Shader.Find("FD/Plain"));
 		model.AddComponent<SkinnedMeshRenderer>().materials = new[] { lit, plain };
+		GameObject hero = new GameObject("hero");
+		hero.transform.SetParent(GameObject.Find("OwnHero").transform);
+		hero.AddComponent<MeshRenderer>().materials = new[] { lit };
+		tool.m_kOwnHeroLightAmount = 1.5f;
 		tool.m_kSceneTerrainLightColor = new Color(1f, 0.5f, 0.25f, 1f);
 		tool.m_kSceneTerrainLightAmount = 2f;
 		tool.m_kEnemyBuildLightColor = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -31,7 +35,9 @@ public class MapLightToolTests : GameTest
 		PlayerLoop.RunFrame(0.1f);
 		tool.UpdateInEditorMode();
 		Assert.Equal(new Color(2f, 1f, 0.5f, 2f), Shader.GetGlobalColor("g_sceneterrainlightcolor"));
-		Assert.Equal(new Color(0.25f, 0.25f, 0.25f, 0.5f), lit.GetColor("g_modellightcolor"));
+		// Each renderer tints its own copy of the one material.
+		Assert.Equal(new Color(0.25f, 0.25f, 0.25f, 0.5f), model.GetComponent<SkinnedMeshRenderer>().materials[0].GetColor("g_modellightcolor"));
+		Assert.Equal(new Color(1.5f, 1.5f, 1.5f, 1.5f), hero.GetComponent<MeshRenderer>().material.GetColor("g_modellightcolor"));
 		Assert.False(plain.HasProperty("g_modellightcolor"));
 
 		tool.WriteDataToFile();

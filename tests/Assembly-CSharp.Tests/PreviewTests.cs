@@ -35,7 +35,8 @@ public class PreviewTests : GameTest
 		Asset("fx/bullet", "bullet");
 		Asset("fx/model", "glow");
 		Asset("fx/scene", "blast");
-		Asset("fx/trail", "trail").AddComponent<MeshRenderer>().materials = new[] { new Material(Shader.Find("FD/Trail")) };
+		Material trailMaterial = new Material(Shader.Find("FD/Trail"));
+		Asset("fx/trail", "trail").AddComponent<MeshRenderer>().materials = new[] { trailMaterial };
 
 		FD_Animation fd = new FD_Animation();
 		fd.Init("skill01");
@@ -73,6 +74,8 @@ public class PreviewTests : GameTest
 				Assert.Equal(f == 14 ? 0.98f : 0.78f, trail.GetComponent<MeshRenderer>().material.GetFloat("_Cutoff"), 4);
 			}
 		}
+		// The trail faded its own copy of the material, not the asset's.
+		Assert.False(trailMaterial.HasProperty("_Cutoff"));
 		Assert.Same(hit, source.clip);
 		Assert.Equal(0.6f, source.volume);
 
