@@ -109,8 +109,8 @@ namespace UnityEngine
 			AnimationState s = this[animation];
 			if (s == null) return false;
 			foreach (AnimationState o in Others(s, mode)) Stop(o);
+			if (!s.enabled) s.time = 0f;
 			s.enabled = true;
-			s.time = 0f;
 			s.weight = 1f;
 			s.mFadeTarget = -1f;
 			return true;

@@ -37,6 +37,8 @@ public class AnimationTests : GameTest
 		Assert.True(ska.isPlaying("attack"));
 		Assert.False(ska.isPlaying("idle"));
 		PlayerLoop.RunFrame(0.5f);
+		// Playing the clip that is playing does not rewind it.
+		ska.playAnimation("attack");
 		PlayerLoop.RunFrame(0.5f);
 		Assert.False(ska.isPlaying("attack"));
 		Assert.True(ska.isPlaying("idle"));
