@@ -8,9 +8,13 @@ namespace UnityEngine.Profiling
 		/// <summary>Bytes held on the managed heap.</summary>
 		public static uint GetTotalAllocatedMemory() { return (uint)GC.GetTotalMemory(false); }
 
-		/// <summary>Bytes of the process in memory (its working set).</summary>
-		public static uint GetTotalReservedMemory() { return (uint)Environment.WorkingSet; }
+		/// <summary>Bytes of the process in memory (its working set), never less than allocated: allocated pages not yet touched are outside the working set.</summary>
+		public static uint GetTotalReservedMemory() { return Math.Max((uint)Environment.WorkingSet, GetTotalAllocatedMemory()); }
 
-		public static uint GetTotalUnusedReservedMemory() { return GetTotalReservedMemory() - GetTotalAllocatedMemory(); }
+		public static uint GetTotalUnusedReservedMemory()
+		{
+			uint allocated = GetTotalAllocatedMemory();
+			return Math.Max((uint)Environment.WorkingSet, allocated) - allocated;
+		}
 	}
 }

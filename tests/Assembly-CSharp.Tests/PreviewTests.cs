@@ -109,13 +109,16 @@ public class PreviewTests : GameTest
 		Assert.Equal(new[] { "显示控制台" }, GUILayout.drawn);
 		XYConsole console = tools.GetComponent<XYConsole>();
 
+		// Allocated but not yet touched, so outside the working set.
+		byte[] untouched = new byte[256 << 20];
 		Frame("显示控制台");
 		for (int i = 0; i < 5; i++) Frame();
+		GC.KeepAlive(untouched);
 		string figures = GUILayout.drawn.Find(t => t.StartsWith(" FPS: "));
 		Match m = Regex.Match(figures, @"^ FPS: 20\.00 .*TotalAllocatedMemory：([\d.]+)\(([\d.]+)\)MB\nTotalReservedMemory：([\d.]+)MB\nTotalUnusedReservedMemory:([\d.]+)MB", RegexOptions.Singleline);
 		Assert.True(m.Success, figures);
-		float allocated = float.Parse(m.Groups[1].Value), max = float.Parse(m.Groups[2].Value), reserved = float.Parse(m.Groups[3].Value);
-		Assert.True(0f < allocated && 0f < max && max < reserved && reserved < 4096f && float.Parse(m.Groups[4].Value) > 0f, figures);
+		float allocated = float.Parse(m.Groups[1].Value), max = float.Parse(m.Groups[2].Value), reserved = float.Parse(m.Groups[3].Value), unused = float.Parse(m.Groups[4].Value);
+		Assert.True(256f < allocated && 0f < max && 256f < reserved && reserved < 4096f && unused < reserved, figures);
 
 		Frame("控制台");
 		Assert.True(console.Visible);
