@@ -22,9 +22,9 @@ public class XLuaUtil
     }
     public static void GetRot(GameObject obj, out float x, out float y, out float z)
     {
-        x = obj.transform.rotation.x;
-        y = obj.transform.rotation.y;
-        z = obj.transform.rotation.z;
+        x = obj.transform.eulerAngles.x;
+        y = obj.transform.eulerAngles.y;
+        z = obj.transform.eulerAngles.z;
     }
     public static void ResetRot(GameObject obj, float prePosX, float prePosY, float prePosZ, float afterPosX, float afterPosY, float afterPosZ, float dt)
     {

@@ -73,7 +73,21 @@ namespace UnityEngine
 			set { localRotation = mParent == null ? value : Quaternion.Inverse(mParent.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles { set { rotation = Quaternion.Euler(value); } }
+		/// <summary>Degrees from 0 to 360, the angles Quaternion.Euler turns by.</summary>
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				Quaternion q = rotation;
+				float x = System.MathF.Asin(System.Math.Clamp(2f * (q.w * q.x - q.y * q.z), -1f, 1f));
+				float y = System.MathF.Atan2(2f * (q.x * q.z + q.w * q.y), 1f - 2f * (q.x * q.x + q.y * q.y));
+				float z = System.MathF.Atan2(2f * (q.x * q.y + q.w * q.z), 1f - 2f * (q.x * q.x + q.z * q.z));
+				return new Vector3(Degrees(x), Degrees(y), Degrees(z));
+			}
+			set { rotation = Quaternion.Euler(value); }
+		}
+
+		static float Degrees(float radians) { return (radians * 180f / System.MathF.PI + 360f) % 360f; }
 
 		public Vector3 forward
 		{

@@ -13,9 +13,9 @@ public class XLuaUtilTests : GameTest
 		XLuaUtil.SetPos(go, 1f, 2f, 3f);
 		XLuaUtil.GetPos(go, out x, out y, out z);
 		Assert.Equal((1f, 2f, 3f), (x, y, z));
-		XLuaUtil.SetRot(go, 0f, 90f, 0f);
+		XLuaUtil.SetRot(go, 30f, 60f, 10f);
 		XLuaUtil.GetRot(go, out x, out y, out z);
-		Assert.Equal(0.7071f, y, 4);
+		Assert.True((new Vector3(30f, 60f, 10f) - new Vector3(x, y, z)).magnitude < 1e-3f);
 		XLuaUtil.SetForward(go, 1f, 0f, 0f);
 		Assert.Equal(1f, go.transform.forward.x, 4);
 		XLuaUtil.ResetRot(go, 0f, 0f, 0f, 0f, 0f, 5f, 0.1f);
