@@ -170,6 +170,17 @@ namespace ZenreLor
             // so enqueuing blocks until dispatch ends.
             lock(mMsgQueue)                                             // lua收取消息处理
             {
+                // A connect is handled first and under the lock: its socket sets mIsConnectOK
+                // before the first read, so every message after it reaches the handler looked up.
+                if(mIsConnectOK)
+                {
+                    mIsConnectOK = false;
+                    // This is looked up on every successful connect, so a reconnect picks up the
+                    // current global OnNetworkReceived.
+                    mSocketReceivedFunction = LuaClient.GetMainState().GetFunction("OnNetworkReceived" );
+                    callMethod("onConnectOK", getData() );
+                }
+
                 int c = mMsgQueue.Count;
                 for(int i = 0; i < c; ++i)
                 {
@@ -184,9 +195,6 @@ namespace ZenreLor
                     }
                     else
                     {
-                        // mSocketReceivedFunction is fetched only after a connect is reported
-                        // below. Messages drained earlier in the same update, with no bound
-                        // delegate, are cleared without reaching Lua.
                         if(mSocketReceivedFunction != null)
                         {
                             mSocketReceivedFunction.BeginPCall();
@@ -208,15 +216,6 @@ namespace ZenreLor
                 // mIsError and mIsConnectOK are set from socket threads and only acted on here.
                 // This keeps the Lua callbacks onConnectError and onConnectOK on the main thread.
                 callMethod("onConnectError", getData() );
-            }
-
-            if(mIsConnectOK)
-            {
-                mIsConnectOK = false;
-                // This is looked up on every successful connect, so a reconnect picks up the
-                // current global OnNetworkReceived.
-                mSocketReceivedFunction = LuaClient.GetMainState().GetFunction("OnNetworkReceived" );
-                callMethod("onConnectOK", getData() );
             }
         }
 

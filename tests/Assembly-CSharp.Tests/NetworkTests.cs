@@ -53,13 +53,16 @@ function onHttp(req) calls = calls + 1; last = req end";
 		return b;
 	}
 
-	SKNetwork Connect(TcpListener server, out TcpClient peer)
+	// Connects, the server sending welcome as it accepts, and runs frames until the connect is reported.
+	SKNetwork Connect(TcpListener server, out TcpClient peer, byte[] welcome)
 	{
 		SKNetwork net = SKObject.sGetObject<SKNetwork>("net");
 		net.attachScript((ISKTable)Scripts.doString("return net")[0]);
 		net.connectServer("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
 		peer = server.AcceptTcpClient();
 		peer.ReceiveTimeout = 5000;
+		peer.GetStream().Write(welcome);
+		Thread.Sleep(100);
 		RunUntil(() => (string)Lua("log") != "");
 		return net;
 	}
@@ -70,8 +73,8 @@ function onHttp(req) calls = calls + 1; last = req end";
 		TcpListener server = new TcpListener(IPAddress.Loopback, 0);
 		server.Start();
 		TcpClient peer;
-		SKNetwork net = Connect(server, out peer);
-		Assert.Equal("ok;", Lua("log"));
+		SKNetwork net = Connect(server, out peer, Frame(2, 1, "welcome"));
+		Assert.Equal("ok;1:welcome;", Lua("log"));
 		NetworkStream s = peer.GetStream();
 
 		net.send(Encoding.ASCII.GetBytes("hello"));
@@ -82,9 +85,9 @@ function onHttp(req) calls = calls + 1; last = req end";
 		Thread.Sleep(100);
 		s.Write(split.Skip(3).Concat(Frame(2, 3, "three")).Concat(Frame(2, 4, "")).ToArray());
 		Thread.Sleep(100);
-		Assert.Equal("ok;", Lua("log"));
+		Assert.Equal("ok;1:welcome;", Lua("log"));
 		RunUntil(() => ((string)Lua("log")).EndsWith("4:;"));
-		Assert.Equal("ok;300:one;2:two;3:three;4:;", Lua("log"));
+		Assert.Equal("ok;1:welcome;300:one;2:two;3:three;4:;", Lua("log"));
 
 		List<string> bound = new List<string>();
 		SKNetwork.sBindMessage(9001, m => bound.Add(m.getMsgType() + ":" + Encoding.ASCII.GetString(m.getBuffer(), 2, m.getLength() - 2)));
