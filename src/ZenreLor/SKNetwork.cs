@@ -620,6 +620,9 @@ namespace ZenreLor
 
                 mReceiveStream[0].Position = 0;
                 mReceiveStream[1].Position = 0;
+                // A new connection starts empty, without the bytes of a message the last one cut.
+                mReceiveStream[0].SetLength(0);
+                mReceiveStream[1].SetLength(0);
                 
 
                 // The connect is reported before the first read is armed, so mIsConnectOK is set

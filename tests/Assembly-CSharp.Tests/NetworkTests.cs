@@ -103,6 +103,9 @@ function onHttp(req) calls = calls + 1; last = req end";
 		RunUntil(() => ((string)Lua("log")).EndsWith("5:wide;"));
 		Assert.EndsWith("5:wide;", (string)Lua("log"));
 
+		// A message cut by the disconnect leaves nothing for the next connection to parse.
+		s.Write(Frame(4, 6, new string('y', 60)).Take(34).ToArray());
+		Thread.Sleep(100);
 		net.disconnectServer();
 		Assert.False(net.isConnected());
 		Assert.Empty(Read(s, 1));
@@ -112,6 +115,11 @@ function onHttp(req) calls = calls + 1; last = req end";
 		again.ReceiveTimeout = 5000;
 		RunUntil(() => net.isConnected());
 		Assert.True(net.isConnected());
+		again.GetStream().Write(Frame(4, 7, "x"));
+		Thread.Sleep(100);
+		again.GetStream().Write(Frame(4, 8, "y"));
+		RunUntil(() => ((string)Lua("log")).EndsWith("8:y;"));
+		Assert.EndsWith("5:wide;ok;7:x;8:y;", (string)Lua("log"));
 		net.closeNet();
 		Assert.False(net.isConnected());
 		Assert.Throws<IOException>(() => again.GetStream().Read(new byte[1], 0, 1));
