@@ -20,6 +20,7 @@ public static class LuaBinder
 		ZenreLor_SKAssetWrap.Register(L);
 		ZenreLor_SKAssetsFileHeaderWrap.Register(L);
 		ZenreLor_SKDownloadWrap.Register(L);
+		ZenreLor_SKNetwork_WWWWrap.Register(L);
 		ZenreLor_SKUnityToolsWrap.Register(L);
 		L.EndModule();
 		L.BeginModule("UnityEngine");

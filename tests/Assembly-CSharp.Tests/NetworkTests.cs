@@ -19,7 +19,16 @@ net = {}
 function net:onConnectOK() log = log .. 'ok;' end
 function net:onConnectError() log = log .. 'error;' end
 calls = 0
-function onHttp(req) calls = calls + 1; last = req end";
+function request(url, method, ...)
+	local req = ZenreLor.SKNetwork_WWW.sCreateRequest(url, ZenreLor.SKDelegate.New(function(r)
+		calls = calls + 1
+		answer = r:isHasError() and 'error: ' .. r:getDataAsError() or r:getDataAsText()
+	end))
+	local fields = {...}
+	for i = 1, #fields, 2 do req:addField(fields[i], fields[i + 1]) end
+	req[method](req)
+	return req
+end";
 
 	public NetworkTests()
 	{
@@ -144,7 +153,7 @@ function onHttp(req) calls = calls + 1; last = req end";
 	}
 
 	[Fact]
-	public void HttpGetAndPostCallBackWithTextOrErrorAndATimeoutDropsTheRequest()
+	public void AScriptGetsAndPostsAndReadsTheTextOrErrorAndATimeoutDropsTheRequest()
 	{
 		ManualResetEvent release = new ManualResetEvent(false);
 		string url = Serve(async c =>
@@ -154,33 +163,22 @@ function onHttp(req) calls = calls + 1; last = req end";
 			c.Response.OutputStream.Write(Encoding.UTF8.GetBytes(c.Request.HttpMethod + " " + c.Request.Url.Query + " " + new StreamReader(c.Request.InputStream).ReadToEnd()));
 			c.Response.Close();
 		});
-		SKDelegate call = new SKDelegate(LuaClient.GetMainState().GetFunction("onHttp"));
 		Func<int> calls = () => Convert.ToInt32(Lua("calls"));
 
-		SKNetwork_WWW get = SKNetwork_WWW.sCreateRequest(url + "echo", call);
-		get.addField("a", "1");
-		get.addField("b", "x y");
-		get.get();
+		Lua("request('" + url + "echo', 'get', 'a', '1', 'b', 'x y')");
 		RunUntil(() => calls() == 1);
-		Assert.Same(get, Lua("last"));
-		Assert.Equal("GET ?a=1&b=x%20y ", get.getDataAsText());
+		Assert.Equal("GET ?a=1&b=x%20y ", Lua("answer"));
 
-		SKNetwork_WWW post = SKNetwork_WWW.sCreateRequest(url + "echo", call);
-		post.addField("c", "2");
-		post.post();
+		Lua("request('" + url + "echo', 'post', 'c', '2')");
 		RunUntil(() => calls() == 2);
-		Assert.Equal("POST  c=2", post.getDataAsText());
+		Assert.Equal("POST  c=2", Lua("answer"));
 
-		SKNetwork_WWW missing = SKNetwork_WWW.sCreateRequest(url + "missing", call);
-		missing.get();
+		Lua("request('" + url + "missing', 'get')");
 		RunUntil(() => calls() == 3);
-		Assert.Same(missing, Lua("last"));
-		Assert.True(missing.isHasError());
-		Assert.Equal("404 Not Found", missing.getDataAsError());
+		Assert.Equal("error: 404 Not Found", Lua("answer"));
 
-		SKNetwork_WWW slow = SKNetwork_WWW.sCreateRequest(url + "slow", call);
-		slow.get();
-		slow.setConnectTimeout(0.1f);
+		Scripts.doString("slow = request('" + url + "slow', 'get') slow:setConnectTimeout(0.1)");
+		SKNetwork_WWW slow = (SKNetwork_WWW)Lua("slow");
 		RunUntil(() => SKObject.sGetObject(slow.getName()) == null);
 		Assert.Null(SKObject.sGetObject(slow.getName()));
 		release.Set();
