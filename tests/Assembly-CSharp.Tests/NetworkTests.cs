@@ -19,7 +19,16 @@ net = {}
 function net:onConnectOK() log = log .. 'ok;' end
 function net:onConnectError() log = log .. 'error;' end
 calls = 0
-function onHttp(req) calls = calls + 1; last = req end";
+function request(url, method, ...)
+	local req = ZenreLor.SKNetwork_WWW.sCreateRequest(url, ZenreLor.SKDelegate.New(function(r)
+		calls = calls + 1
+		answer = r:isHasError() and 'error: ' .. r:getDataAsError() or r:getDataAsText()
+	end))
+	local fields = {...}
+	for i = 1, #fields, 2 do req:addField(fields[i], fields[i + 1]) end
+	req[method](req)
+	return req
+end";
 
 	public NetworkTests()
 	{
@@ -53,13 +62,16 @@ function onHttp(req) calls = calls + 1; last = req end";
 		return b;
 	}
 
-	SKNetwork Connect(TcpListener server, out TcpClient peer)
+	// Connects, the server sending welcome as it accepts, and runs frames until the connect is reported.
+	SKNetwork Connect(TcpListener server, out TcpClient peer, byte[] welcome)
 	{
 		SKNetwork net = SKObject.sGetObject<SKNetwork>("net");
 		net.attachScript((ISKTable)Scripts.doString("return net")[0]);
 		net.connectServer("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
 		peer = server.AcceptTcpClient();
 		peer.ReceiveTimeout = 5000;
+		peer.GetStream().Write(welcome);
+		Thread.Sleep(100);
 		RunUntil(() => (string)Lua("log") != "");
 		return net;
 	}
@@ -70,8 +82,8 @@ function onHttp(req) calls = calls + 1; last = req end";
 		TcpListener server = new TcpListener(IPAddress.Loopback, 0);
 		server.Start();
 		TcpClient peer;
-		SKNetwork net = Connect(server, out peer);
-		Assert.Equal("ok;", Lua("log"));
+		SKNetwork net = Connect(server, out peer, Frame(2, 1, "welcome"));
+		Assert.Equal("ok;1:welcome;", Lua("log"));
 		NetworkStream s = peer.GetStream();
 
 		net.send(Encoding.ASCII.GetBytes("hello"));
@@ -82,9 +94,9 @@ function onHttp(req) calls = calls + 1; last = req end";
 		Thread.Sleep(100);
 		s.Write(split.Skip(3).Concat(Frame(2, 3, "three")).Concat(Frame(2, 4, "")).ToArray());
 		Thread.Sleep(100);
-		Assert.Equal("ok;", Lua("log"));
+		Assert.Equal("ok;1:welcome;", Lua("log"));
 		RunUntil(() => ((string)Lua("log")).EndsWith("4:;"));
-		Assert.Equal("ok;300:one;2:two;3:three;4:;", Lua("log"));
+		Assert.Equal("ok;1:welcome;300:one;2:two;3:three;4:;", Lua("log"));
 
 		List<string> bound = new List<string>();
 		SKNetwork.sBindMessage(9001, m => bound.Add(m.getMsgType() + ":" + Encoding.ASCII.GetString(m.getBuffer(), 2, m.getLength() - 2)));
@@ -100,6 +112,9 @@ function onHttp(req) calls = calls + 1; last = req end";
 		RunUntil(() => ((string)Lua("log")).EndsWith("5:wide;"));
 		Assert.EndsWith("5:wide;", (string)Lua("log"));
 
+		// A message cut by the disconnect leaves nothing for the next connection to parse.
+		s.Write(Frame(4, 6, new string('y', 60)).Take(34).ToArray());
+		Thread.Sleep(100);
 		net.disconnectServer();
 		Assert.False(net.isConnected());
 		Assert.Empty(Read(s, 1));
@@ -109,6 +124,11 @@ function onHttp(req) calls = calls + 1; last = req end";
 		again.ReceiveTimeout = 5000;
 		RunUntil(() => net.isConnected());
 		Assert.True(net.isConnected());
+		again.GetStream().Write(Frame(4, 7, "x"));
+		Thread.Sleep(100);
+		again.GetStream().Write(Frame(4, 8, "y"));
+		RunUntil(() => ((string)Lua("log")).EndsWith("8:y;"));
+		Assert.EndsWith("5:wide;ok;7:x;8:y;", (string)Lua("log"));
 		net.closeNet();
 		Assert.False(net.isConnected());
 		Assert.Throws<IOException>(() => again.GetStream().Read(new byte[1], 0, 1));
@@ -133,7 +153,7 @@ function onHttp(req) calls = calls + 1; last = req end";
 	}
 
 	[Fact]
-	public void HttpGetAndPostCallBackWithTextOrErrorAndATimeoutDropsTheRequest()
+	public void AScriptGetsAndPostsAndReadsTheTextOrErrorAndATimeoutDropsTheRequest()
 	{
 		ManualResetEvent release = new ManualResetEvent(false);
 		string url = Serve(async c =>
@@ -143,33 +163,22 @@ function onHttp(req) calls = calls + 1; last = req end";
 			c.Response.OutputStream.Write(Encoding.UTF8.GetBytes(c.Request.HttpMethod + " " + c.Request.Url.Query + " " + new StreamReader(c.Request.InputStream).ReadToEnd()));
 			c.Response.Close();
 		});
-		SKDelegate call = new SKDelegate(LuaClient.GetMainState().GetFunction("onHttp"));
 		Func<int> calls = () => Convert.ToInt32(Lua("calls"));
 
-		SKNetwork_WWW get = SKNetwork_WWW.sCreateRequest(url + "echo", call);
-		get.addField("a", "1");
-		get.addField("b", "x y");
-		get.get();
+		Lua("request('" + url + "echo', 'get', 'a', '1', 'b', 'x y')");
 		RunUntil(() => calls() == 1);
-		Assert.Same(get, Lua("last"));
-		Assert.Equal("GET ?a=1&b=x%20y ", get.getDataAsText());
+		Assert.Equal("GET ?a=1&b=x%20y ", Lua("answer"));
 
-		SKNetwork_WWW post = SKNetwork_WWW.sCreateRequest(url + "echo", call);
-		post.addField("c", "2");
-		post.post();
+		Lua("request('" + url + "echo', 'post', 'c', '2')");
 		RunUntil(() => calls() == 2);
-		Assert.Equal("POST  c=2", post.getDataAsText());
+		Assert.Equal("POST  c=2", Lua("answer"));
 
-		SKNetwork_WWW missing = SKNetwork_WWW.sCreateRequest(url + "missing", call);
-		missing.get();
+		Lua("request('" + url + "missing', 'get')");
 		RunUntil(() => calls() == 3);
-		Assert.Same(missing, Lua("last"));
-		Assert.True(missing.isHasError());
-		Assert.Equal("404 Not Found", missing.getDataAsError());
+		Assert.Equal("error: 404 Not Found", Lua("answer"));
 
-		SKNetwork_WWW slow = SKNetwork_WWW.sCreateRequest(url + "slow", call);
-		slow.get();
-		slow.setConnectTimeout(0.1f);
+		Scripts.doString("slow = request('" + url + "slow', 'get') slow:setConnectTimeout(0.1)");
+		SKNetwork_WWW slow = (SKNetwork_WWW)Lua("slow");
 		RunUntil(() => SKObject.sGetObject(slow.getName()) == null);
 		Assert.Null(SKObject.sGetObject(slow.getName()));
 		release.Set();
