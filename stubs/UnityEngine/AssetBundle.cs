@@ -25,10 +25,24 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>Every dependency, the dependencies of dependencies too, each once.</summary>
 		public string[] GetAllDependencies(string assetBundleName)
 		{
+			List<string> all = new List<string>();
+			AddDependencies(assetBundleName, all);
+			return all.ToArray();
+		}
+
+		void AddDependencies(string assetBundleName, List<string> all)
+		{
 			string[] depends;
-			return mDepends.TryGetValue(assetBundleName, out depends) ? depends : new string[0];
+			if (!mDepends.TryGetValue(assetBundleName, out depends)) return;
+			foreach (string depend in depends)
+			{
+				if (all.Contains(depend)) continue;
+				all.Add(depend);
+				AddDependencies(depend, all);
+			}
 		}
 	}
 
@@ -68,13 +82,24 @@ namespace UnityEngine
 
 	public class AssetBundle : Object
 	{
+		/// <summary>The bundles loaded, by full path; an unloaded one compares equal to null.</summary>
+		internal static readonly Dictionary<string, AssetBundle> sLoaded = new Dictionary<string, AssetBundle>();
+
 		readonly List<Object> mAssets = new List<Object>();
 
-		/// <summary>Null when the file is missing.</summary>
+		/// <summary>Null when the file is missing, or (with an error logged) when it is already loaded and not unloaded.</summary>
 		public static AssetBundle LoadFromFile(string path)
 		{
 			if (!File.Exists(path)) return null;
+			string fullPath = Path.GetFullPath(path);
+			AssetBundle loaded;
+			if (sLoaded.TryGetValue(fullPath, out loaded) && loaded)
+			{
+				Debug.LogError("The AssetBundle '" + path + "' can't be loaded because another AssetBundle with the same files is already loaded.");
+				return null;
+			}
 			AssetBundle bundle = new AssetBundle { name = Path.GetFileName(path) };
+			sLoaded[fullPath] = bundle;
 			string[] lines = File.ReadAllLines(path);
 			for (int i = 0; i < lines.Length; i++)
 			{

@@ -80,7 +80,7 @@ namespace UnityEngine
 			Reset();
 		}
 
-		/// <summary>Destroys every object, forgets unsaved PlayerPrefs and starts the clock again (for tests).</summary>
+		/// <summary>Destroys every object, forgets loaded bundles and unsaved PlayerPrefs and starts the clock again (for tests).</summary>
 		public static void Reset()
 		{
 			foreach (GameObject g in sObjects.ToArray()) if (g.transform.parent == null) Object.DestroyImmediate(g);
@@ -93,6 +93,7 @@ namespace UnityEngine
 			SceneManager.SetActiveScene(SceneManager.CreateScene("Main"));
 			Application.isPlaying = false;
 			PlayerPrefs.Forget();
+			AssetBundle.sLoaded.Clear();
 		}
 	}
 }
