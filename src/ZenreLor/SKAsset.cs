@@ -310,6 +310,7 @@ namespace ZenreLor
                     // anything still using them loses them.
                     mAssetObject.Unload(true);
                 }
+                mDependAssets.Clear();
             }
         }
 
@@ -346,9 +347,8 @@ namespace ZenreLor
                 {
                     SKLog.Log("资源引用为0, 可以释放!!" + mAssetKey, SKLog.LogType.Assets);
                 }
-                // The dependency list is cleared after releasing, so a later increaseRef from zero
-                // finds no dependencies to re-reference unless the list is filled again.
-                mDependAssets.Clear();
+                // The dependency list is kept while the bundle is, so a later increaseRef from zero
+                // references the same dependencies again.
                 // Starts the unload countdown; the asset may be freed when this runs out unless it
                 // is referenced again first.
                 mLifeTime = SKConfig._ASSETS_LIFE_TIME;

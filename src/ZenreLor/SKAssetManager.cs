@@ -91,11 +91,13 @@ namespace ZenreLor
         return null;
       }
 
-      // An entry that still holds a bundle is returned as it is, with no added reference. An entry
-      // whose bundle is gone is reused and loaded again.
+      // An entry that still holds a bundle is returned with one more reference, so a dependency
+      // shared by several bundles holds one from each. An entry whose bundle is gone is reused and
+      // loaded again.
       SKAsset asset = mCachedAssets[fileName] as SKAsset;
       if (asset != null && asset.isValid())
       {
+        asset.increaseRef();
         return asset;
       }
       if (asset == null)
@@ -111,7 +113,7 @@ namespace ZenreLor
       {
         asset.mDependAssets.Clear();
         // GetAllDependencies gives the full transitive list. Each dependency gets its own cache
-        // entry through this same method, loaded without needCache.
+        // entry and one reference from this asset through this same method, loaded without needCache.
         string[] rDependFiles = mAssetBundleManifest.GetAllDependencies(fileName);
         if (rDependFiles != null && rDependFiles.Length > 0)
         {
@@ -170,15 +172,20 @@ namespace ZenreLor
         asset.increaseRef();
       }
 
-      // A load already in flight is shared, so the bundle is opened only once.
+      // A loaded bundle is not opened again, and a load already in flight is shared, so the bundle
+      // is opened only once.
+      if (asset.isValid())
+      {
+        return new SKAssetsRequest(asset.mAssetObject);
+      }
       if (asset.mRequest != null)
       {
         return asset.mRequest;
       }
 
       List<ISKAssetsRequest> request = new List<ISKAssetsRequest>();
-      // The combined request covers this bundle plus each dependency's request. Dependencies reuse
-      // their own in-flight requests through the recursion.
+      // The combined request covers this bundle plus each dependency's request. Each dependency gets
+      // one reference from this asset and reuses its own in-flight request through the recursion.
       request.Add(new SKAssetsRequest(_loadAssetBundleAsync(fileName)));
       asset.mDependAssets.Clear();
       string[] rDependFiles = mAssetBundleManifest.GetAllDependencies(fileName);
@@ -186,7 +193,7 @@ namespace ZenreLor
       {
         for (int i = 0; i < rDependFiles.Length; i++)
         {
-          request.Add(createAssetAsync(rDependFiles[i]));
+          request.Add(createAssetAsync(rDependFiles[i], null));
           asset.mDependAssets.Add(mCachedAssets[rDependFiles[i]] as SKAsset);
         }
       }

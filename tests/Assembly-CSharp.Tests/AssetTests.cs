@@ -27,20 +27,32 @@ public class AssetTests : GameTest
 
 	static string Text(object asset) { return ((TextAsset)asset).text; }
 
+	// town depends on hero, hero on common: each loaded bundle holds one reference on each of its
+	// dependencies, the dependencies of dependencies too.
 	[Fact]
 	public void ManagerLoadsBundlesWithDependenciesAndUnloadsUnusedOnes()
 	{
 		SKAsset hero = (SKAsset)manager.createAsset("hero");
 		SKAsset common = hero.mDependAssets[0];
-		Assert.Same(common, manager.createAsset("common"));
-		Assert.Equal((1, 1), (hero.getRef(), common.getRef()));
+		SKAsset town = (SKAsset)manager.createAsset("town");
+		Assert.Equal(new[] { hero, common }, town.mDependAssets);
+		Assert.Equal((1, 2, 2), (town.getRef(), hero.getRef(), common.getRef()));
 		Assert.Equal("name: hero\nlevel: 1", Text(hero.loadAsset("hero")));
 		Assert.Equal("hello", Text(common.loadAsset("greeting")));
 		Assert.False(manager.createAsset("missing").isValid());
-		Assert.Equal(2, manager.createAssets(new[] { "hero", "common" }, true).Length);
+		Assert.Equal(new ISKAsset[] { town, common }, manager.createAssets(new[] { "town", "common" }, true));
+		common.release();
 
+		town.release();
+		town.release();
+		Assert.Equal((0, 1, 1), (town.getRef(), hero.getRef(), common.getRef()));
+		manager.clearUnusedAssets();
+		Assert.Equal((false, true, true), (town.isValid(), hero.isValid(), common.isValid()));
 		hero.release();
 		Assert.Equal((0, 0), (hero.getRef(), common.getRef()));
+		Assert.Same(hero, manager.createAsset("hero"));
+		Assert.Equal((1, 1), (hero.getRef(), common.getRef()));
+		hero.release();
 		manager.clearAssetsCachedObjects();
 		Assert.True(hero.isValid());
 		manager.dump();
@@ -49,7 +61,9 @@ public class AssetTests : GameTest
 		manager.clearUnusedAssets();
 		Assert.False(hero.isValid() || common.isValid());
 		manager.dump();
-		Assert.Contains(logs, l => l.Contains("曾经使用过的 assets (2)"));
+		Assert.Contains(logs, l => l.Contains("曾经使用过的 assets (3)"));
+		Assert.Same(town, manager.createAsset("town"));
+		Assert.Equal((1, 1, 2), (town.getRef(), hero.getRef(), common.getRef()));
 	}
 
 	[Fact]
@@ -64,6 +78,8 @@ public class AssetTests : GameTest
 	public void ManagerLoadsAsyncAndCallsBackOnALaterFrame()
 	{
 		SKDelegate call = (SKDelegate)scripts.doString("got = {} return ZenreLor.SKDelegate.New(function(...) got[#got + 1] = {...} end)")[0];
+		SKAsset common = (SKAsset)manager.createAsset("common");
+		AssetBundle bundle = common.mAssetObject;
 		ISKAssetsRequest request = manager.createAssetAsync("hero");
 		Assert.Same(request, manager.createAssetAsync("hero", call));
 		manager.createAssetAsync("hero", "skill", call);
@@ -74,9 +90,11 @@ public class AssetTests : GameTest
 		PlayerLoop.RunFrame(0.1f);
 		Assert.True(request.isDone);
 		object[] got = scripts.doString("return #got, got[2][1], got[3][1], got[3][2]");
-		SKAsset hero = (SKAsset)got[1], common = (SKAsset)got[2];
-		Assert.Equal((3.0, "hero", "common", 3), (got[0], hero.mAssetKey, common.mAssetKey, hero.getRef()));
+		SKAsset hero = (SKAsset)got[1];
+		Assert.Equal((3.0, "hero", 3, 2), (got[0], hero.mAssetKey, hero.getRef(), common.getRef()));
+		Assert.Same(common, got[2]);
 		Assert.Same(common, hero.mDependAssets[0]);
+		Assert.Same(bundle, common.mAssetObject);
 		Assert.Same(hero, got[3]);
 
 		PlayerLoop.RunFrame(0.1f);
@@ -88,7 +106,7 @@ public class AssetTests : GameTest
 		Assert.Equal(5.0, scripts.doString("return #got")[0]);
 
 		for (int i = 0; i < 4; i++) hero.release();
-		Assert.Equal((0, 0), (hero.getRef(), common.getRef()));
+		Assert.Equal((0, 1), (hero.getRef(), common.getRef()));
 	}
 
 	[Fact]
