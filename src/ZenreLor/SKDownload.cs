@@ -6,13 +6,15 @@ using System.Threading.Tasks;
 namespace ZenreLor
 {
 	/// <summary>
-	/// Downloads one file at a time over HTTP in the background. The script drives onUpdate, which
-	/// calls back on the main thread: mDownloadDelegate( loadedBytes, totalBytes ) as bytes arrive
-	/// (total is -1 when the server gives no length), then mComplateDelegate( isOk, error ) once.
+	/// Downloads one file at a time over HTTP in the background. Registered on its first download, so
+	/// the app's frames drive onUpdate, which calls back on the main thread: mDownloadDelegate(
+	/// loadedBytes, totalBytes ) as bytes arrive (total is -1 when the server gives no length), then
+	/// mComplateDelegate( isOk, error ) once.
 	/// </summary>
 	public class SKDownload : SKObject
 	{
 		static HttpClient sClient = new HttpClient() ;
+		static int sDownloadCount ;
 
 		public SKDelegate mDownloadDelegate ;
 		public SKDelegate mComplateDelegate ;
@@ -29,16 +31,21 @@ namespace ZenreLor
 			{
 				return ;
 			}
-			bool isDone = mTask.IsCompleted ;
+			Task task = mTask ;
+			bool isDone = task.IsCompleted ;
 			long loaded = Interlocked.Read( ref mLoaded ) ;
 			if ( loaded != mReported && mDownloadDelegate != null )
 			{
 				mDownloadDelegate.call( loaded, Interlocked.Read( ref mTotal ) ) ;
 			}
+			// The progress callback may have cleared or restarted the download: nothing more of this one.
+			if ( task != mTask )
+			{
+				return ;
+			}
 			mReported = loaded ;
 			if ( isDone )
 			{
-				Task task = mTask ;
 				mTask = null ;
 				if ( mComplateDelegate != null )
 				{
@@ -63,6 +70,11 @@ namespace ZenreLor
 				mCancel.Cancel() ;
 				mCancel = null ;
 			}
+			if ( mTask != null )
+			{
+				// The stopped download lets go of its temp file before a new one may take it.
+				Task.WaitAny( mTask ) ;
+			}
 			mTask = null ;
 			mDownloadDelegate = null ;
 			mComplateDelegate = null ;
@@ -77,6 +89,10 @@ namespace ZenreLor
 			if ( mTask != null || ( !isOverwrite && File.Exists( path ) ) )
 			{
 				return false ;
+			}
+			if ( mName == null )
+			{
+				sAddObject( "SKDownload" + ( ++sDownloadCount ), this ) ;
 			}
 			mLoaded = mReported = 0 ;
 			mTotal = -1 ;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
@@ -31,19 +32,26 @@ public class DownloadTests : GameTest
 		});
 	}
 
-	// Starts the game with a script that downloads through ZenreLor.SKDownload and records what the delegates report.
+	// Starts the game with a script that downloads through ZenreLor.SKDownload and records what the delegates report;
+	// get(url, path, overwrite, restart) with restart clears the download at its first report and starts it again.
 	void StartDownloader()
 	{
 		Start(@"dl = ZenreLor.SKDownload.New()
-			dl.mDownloadDelegate = ZenreLor.SKDelegate.New(function(loaded, total) reports = reports + 1 last = {loaded, total} end)
-			dl.mComplateDelegate = ZenreLor.SKDelegate.New(function(ok, err) done = {ok, err} end)
-			function get(...) reports, last, done = 0, nil, nil return dl:downloadFile(...) end");
+			function get(url, path, overwrite, restart)
+				reports, last, done = 0, nil, nil
+				dl.mDownloadDelegate = ZenreLor.SKDelegate.New(function(loaded, total)
+					reports = reports + 1 last = {loaded, total}
+					if restart then dl:clear() get(url, path, true) end
+				end)
+				dl.mComplateDelegate = ZenreLor.SKDelegate.New(function(ok, err) done = {ok, err} end)
+				return dl:downloadFile(url, path, overwrite == true)
+			end");
 	}
 
-	// Runs frames, the script driving the download, until it reports completion: { ok, error, reports, loaded, total }.
+	// Runs frames until the download reports completion: { ok, error, reports, loaded, total }.
 	static object[] Finish()
 	{
-		RunUntil(() => Scripts.doString("dl:onUpdate(0.01, 0.01) return done")[0] != null);
+		RunUntil(() => Scripts.doString("return done")[0] != null);
 		return Scripts.doString("return done[1], done[2], reports, last and last[1], last and last[2]");
 	}
 
@@ -76,5 +84,25 @@ public class DownloadTests : GameTest
 		Assert.Contains("404", (string)r[1]);
 		Assert.False(File.Exists(path));
 		Assert.Empty(Directory.GetFiles(Application.persistentDataPath));
+	}
+
+	[Fact]
+	public void ADownloadStartedAfterClearSucceeds()
+	{
+		StartDownloader();
+		string path = Application.persistentDataPath + "/a.bin";
+		// Cleared while the file is coming in: the stopped download has let go of its temp file at once.
+		Scripts.doString("get('" + url + "file', '" + path + "', true)");
+		RunUntil(() => (double)Scripts.doString("return reports")[0] > 0);
+		Scripts.doString("dl:clear()");
+		Assert.False(File.Exists(path + ".download"));
+		Scripts.doString("get('" + url + "other', '" + path + "', true)");
+		Assert.Equal(new object[] { true, null }, Finish()[..2]);
+		Assert.All(File.ReadAllBytes(path), b => Assert.Equal((byte)'o', b));
+		// Cleared and started again from its first report, which comes when it has already finished.
+		Scripts.doString("get('" + url + "file', '" + path + "', true, true)");
+		SpinWait.SpinUntil(() => File.ReadAllBytes(path)[0] == 'f', 5000);
+		Thread.Sleep(50);
+		Assert.Equal(new object[] { true, null }, Finish()[..2]);
 	}
 }
