@@ -32,9 +32,11 @@ namespace ZenreLor
 			}
 		}
 
+		/// <summary>
+		/// init closes the running state before it makes a new one.
+		/// </summary>
 		public bool reload()
 		{
-			clear() ;
 			return init() ;
 		}
 
