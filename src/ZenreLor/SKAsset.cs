@@ -309,8 +309,8 @@ namespace ZenreLor
                     // Unload(true) also destroys objects already loaded from the bundle, so
                     // anything still using them loses them.
                     mAssetObject.Unload(true);
+                    mDependAssets.Clear();
                 }
-                mDependAssets.Clear();
             }
         }
 

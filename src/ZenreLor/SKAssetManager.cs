@@ -161,15 +161,14 @@ namespace ZenreLor
     //-----------------------------------------------------------------------------
     public ISKAssetsRequest createAssetAsync(string fileName)
     {
-      // Only the first request for a name creates the entry, with one reference. An existing entry
-      // gains none here.
+      // A load for an entry that nobody references gives it one reference, which holds the ones its
+      // dependencies get below. An entry already referenced gains none here.
       SKAsset asset = mCachedAssets[fileName] as SKAsset;
       if (asset == null)
       {
         asset = new SKAsset();
         asset.mAssetKey = fileName;
         mCachedAssets[fileName] = asset;
-        asset.increaseRef();
       }
 
       // A loaded bundle is not opened again, and a load already in flight is shared, so the bundle
@@ -188,6 +187,10 @@ namespace ZenreLor
       // one reference from this asset and reuses its own in-flight request through the recursion.
       request.Add(new SKAssetsRequest(_loadAssetBundleAsync(fileName)));
       asset.mDependAssets.Clear();
+      if (asset.getRef() <= 0)
+      {
+        asset.increaseRef();
+      }
       string[] rDependFiles = mAssetBundleManifest.GetAllDependencies(fileName);
       if (rDependFiles != null && rDependFiles.Length > 0)
       {
@@ -312,11 +315,11 @@ namespace ZenreLor
     public ISKAssetsRequest createAssetsAsync(string[] fileNames)
     {
       List<ISKAssetsRequest> requests = new List<ISKAssetsRequest>();
-      // fileNames must not be null. The returned request completes when every per-name request
-      // has.
+      // fileNames must not be null. Each name gives the caller one reference. The returned request
+      // completes when every per-name request has.
       for (int i = 0; i < fileNames.Length; i++)
       {
-        requests.Add(createAssetAsync(fileNames[i]));
+        requests.Add(createAssetAsync(fileNames[i], null));
       }
       return new SKAssetsRequest(requests.ToArray());
     }

@@ -18,6 +18,11 @@ namespace ZenreLor
 
 		public object[] call( params object[] args )
 		{
+			// A function of a state that the scripts' restart has closed is not called.
+			if ( !mFunction.IsAlive )
+			{
+				return null ;
+			}
 			if ( mSelf == null )
 			{
 				return mFunction.Call( args ) ;

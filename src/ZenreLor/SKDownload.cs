@@ -105,6 +105,7 @@ namespace ZenreLor
 		{
 			string temp = path + ".download" ;
 			Directory.CreateDirectory( Path.GetDirectoryName( Path.GetFullPath( path ) ) ) ;
+			bool isMine = false ;
 			try
 			{
 				using ( HttpResponseMessage response = await sClient.GetAsync( url, HttpCompletionOption.ResponseHeadersRead, token ) )
@@ -114,6 +115,7 @@ namespace ZenreLor
 					using ( Stream input = await response.Content.ReadAsStreamAsync( token ) )
 					using ( FileStream output = File.Create( temp ) )
 					{
+						isMine = true ;
 						byte[] buffer = new byte[8192] ;
 						int n ;
 						while ( ( n = await input.ReadAsync( buffer, 0, buffer.Length, token ) ) > 0 )
@@ -125,9 +127,11 @@ namespace ZenreLor
 				}
 				File.Move( temp, path, true ) ;
 			}
-			finally
+			// Another download to the same path that holds the temp file keeps it.
+			catch when ( isMine )
 			{
 				File.Delete( temp ) ;
+				throw ;
 			}
 		}
 	}

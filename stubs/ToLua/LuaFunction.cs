@@ -15,6 +15,8 @@ namespace LuaInterface
 			this.reference = reference;
 		}
 
+		public bool IsAlive { get { return state.lua != null && reference != 0; } }
+
 		protected Lua Push()
 		{
 			state.lua.RawGetInteger(LuaRegistry.Index, reference);

@@ -80,7 +80,11 @@ namespace UnityEngine
 			{
 				Quaternion q = rotation;
 				float x = System.MathF.Asin(System.Math.Clamp(2f * (q.w * q.x - q.y * q.z), -1f, 1f));
-				float y = System.MathF.Atan2(2f * (q.x * q.z + q.w * q.y), 1f - 2f * (q.x * q.x + q.y * q.y));
+				float sy = 2f * (q.x * q.z + q.w * q.y), cy = 1f - 2f * (q.x * q.x + q.y * q.y);
+				// Facing straight up or down, y and z turn about the same axis: all of it is given to y.
+				if (sy * sy + cy * cy < 1e-6f)
+					return new Vector3(Degrees(x), Degrees(System.MathF.Atan2(2f * (q.w * q.y - q.x * q.z), 1f - 2f * (q.y * q.y + q.z * q.z))), 0f);
+				float y = System.MathF.Atan2(sy, cy);
 				float z = System.MathF.Atan2(2f * (q.x * q.y + q.w * q.z), 1f - 2f * (q.x * q.x + q.z * q.z));
 				return new Vector3(Degrees(x), Degrees(y), Degrees(z));
 			}

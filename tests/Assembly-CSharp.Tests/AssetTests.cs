@@ -91,7 +91,7 @@ public class AssetTests : GameTest
 		Assert.True(request.isDone);
 		object[] got = scripts.doString("return #got, got[2][1], got[3][1], got[3][2]");
 		SKAsset hero = (SKAsset)got[1];
-		Assert.Equal((3.0, "hero", 3, 2), (got[0], hero.mAssetKey, hero.getRef(), common.getRef()));
+		Assert.Equal((3.0, "hero", 4, 3), (got[0], hero.mAssetKey, hero.getRef(), common.getRef()));
 		Assert.Same(common, got[2]);
 		Assert.Same(common, hero.mDependAssets[0]);
 		Assert.Same(bundle, common.mAssetObject);
@@ -105,8 +105,37 @@ public class AssetTests : GameTest
 		Assert.Null(hero.mRequest);
 		Assert.Equal(5.0, scripts.doString("return #got")[0]);
 
-		for (int i = 0; i < 4; i++) hero.release();
-		Assert.Equal((0, 1), (hero.getRef(), common.getRef()));
+		for (int i = 0; i < 5; i++) hero.release();
+		Assert.Equal((0, 2), (hero.getRef(), common.getRef()));
+	}
+
+	// createAssetsAsync gives one reference a name whatever the order; a load started again on an
+	// entry nobody holds, or cleared while in flight, keeps its dependencies' counts with its own.
+	[Fact]
+	public void AsyncLoadsKeepReferencesBalanced()
+	{
+		manager.createAssetsAsync(new[] { "hero", "common" });
+		PlayerLoop.RunFrame(0.1f);
+		SKAsset hero = (SKAsset)manager.createAsset("hero"), common = hero.mDependAssets[0];
+		Assert.Equal((2, 2), (hero.getRef(), common.getRef()));
+		hero.release();
+		hero.release();
+		common.release();
+		manager.clearUnusedAssets();
+
+		manager.createAssetAsync("hero");
+		PlayerLoop.RunFrame(0.1f);
+		Assert.Equal((1, 1), (hero.getRef(), common.getRef()));
+		hero.release();
+		manager.clearUnusedAssets();
+
+		manager.createAssetAsync("hero", null);
+		hero.release();
+		manager.clearUnusedAssets();
+		PlayerLoop.RunFrame(0.1f);
+		manager.createAsset("hero");
+		manager.clearUnusedAssets();
+		Assert.Equal((1, 1, true), (hero.getRef(), common.getRef(), common.isValid()));
 	}
 
 	[Fact]

@@ -105,4 +105,25 @@ public class DownloadTests : GameTest
 		Thread.Sleep(50);
 		Assert.Equal(new object[] { true, null }, Finish()[..2]);
 	}
+
+	// Of two downloads to one path, one that finds the temp file taken fails alone. A download whose
+	// scripts are restarted calls nothing more, and the frames go on.
+	[Fact]
+	public void ADownloadFailsAloneAndOutlivesItsScripts()
+	{
+		StartDownloader();
+		string path = Application.persistentDataPath + "/a.bin";
+		Scripts.doString("dl2 = ZenreLor.SKDownload.New() dl2.mComplateDelegate = ZenreLor.SKDelegate.New(function(ok) done2 = ok end)"
+			+ " dl2:downloadFile('" + url + "other', '" + path + "') get('" + url + "file', '" + path + "')");
+		object first = Finish()[0];
+		RunUntil(() => Scripts.doString("return done2")[0] != null);
+		Assert.Contains(true, new[] { first, Scripts.doString("return done2")[0] });
+		Assert.Equal(65536, File.ReadAllBytes(path).Length);
+
+		Scripts.doString("get('" + url + "file', '" + path + "2', true)");
+		ZenreLor.SKApp.gameInit(ZenreLor.SKApp.behaviour, ZenreLor.SKPlatform.PlatformName.Android);
+		RunUntil(() => File.Exists(path + "2"));
+		PlayerLoop.RunFrame(0.01f);
+		Assert.DoesNotContain(logs, l => l.StartsWith("Exception"));
+	}
 }

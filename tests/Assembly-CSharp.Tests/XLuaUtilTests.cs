@@ -16,6 +16,11 @@ public class XLuaUtilTests : GameTest
 		XLuaUtil.SetRot(go, 30f, 60f, 10f);
 		XLuaUtil.GetRot(go, out x, out y, out z);
 		Assert.True((new Vector3(30f, 60f, 10f) - new Vector3(x, y, z)).magnitude < 1e-3f);
+		XLuaUtil.SetRot(go, 90f, 30f, 20f);
+		Vector3 right = go.transform.right;
+		XLuaUtil.GetRot(go, out x, out y, out z);
+		XLuaUtil.SetRot(go, x, y, z);
+		Assert.True((right - go.transform.right).magnitude < 1e-3f);
 		XLuaUtil.SetForward(go, 1f, 0f, 0f);
 		Assert.Equal(1f, go.transform.forward.x, 4);
 		XLuaUtil.ResetRot(go, 0f, 0f, 0f, 0f, 0f, 5f, 0.1f);
