@@ -53,8 +53,8 @@ public class FD_Camare : MonoBehaviour
         _camera.enabled = false;
 
         _materialMix = new Material(Shader.Find("FD/OutLineMix"));
-        // The per-pixel step comes from the screen size at Start, so a later resize leaves it
-        // stale.
+        // The per-pixel step follows the screen size; OnRenderImage sets it again each frame, so a
+        // later resize keeps it matching the render texture.
         Vector4 sSize = new Vector4(1.0f / Screen.width, 1.0f / Screen.height, 0.0f, 0.0f);
         _materialMix.SetVector("_ScreenSize", sSize);
         _materialMix.SetColor("_OutLineColor", OutLineColor);
@@ -74,9 +74,16 @@ public class FD_Camare : MonoBehaviour
         _camera.targetTexture = _renderTextureDepth;
         _camera.RenderWithShader(_depthShader, string.Empty);
         _materialMix.SetTexture("_PlayerDepthTexture", _renderTextureDepth);
+        _materialMix.SetVector("_ScreenSize", new Vector4(1.0f / Screen.width, 1.0f / Screen.height, 0.0f, 0.0f));
         // The texture has to be released after the Blit because the mix material samples it during
         // the blit.
         Graphics.Blit(source, destination, _materialMix);
         RenderTexture.ReleaseTemporary(_renderTextureDepth);
+    }
+
+    void OnDestroy()
+    {
+        // The mix material was made at runtime, so it is not freed with the component.
+        Destroy(_materialMix);
     }
 }

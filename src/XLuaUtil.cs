@@ -53,7 +53,7 @@ public class XLuaUtil
     /// <summary>
     /// Sums the byte lengths of matching files in all subdirectories. A missing directory gives 0.
     /// </summary>
-    public static int GetDirectoryFilesSize(string path, string searchPattern)
+    public static long GetDirectoryFilesSize(string path, string searchPattern)
     {
         long directorySize = 0;
         if (ZenreLor.SKDirectory.exists(path))
@@ -68,7 +68,7 @@ public class XLuaUtil
                 }
             }
         }
-        return (int)directorySize;
+        return directorySize;
     }
     public static void DirectoryDelete(string path)
     {

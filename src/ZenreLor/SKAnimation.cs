@@ -301,9 +301,9 @@ namespace ZenreLor
 
                 var state2 = mAnimator.GetCurrentAnimatorStateInfo(0);
 
-                // With no transition, the current state counts only after 95% of its normalized
-                // time, e.g. 0.96 yes and 0.5 no.
-                if (state.fullPathHash == 0 && state2.IsName(aniName) && state2.normalizedTime > 0.95f)
+                // With no transition, the current state counts until 95% of its normalized time,
+                // e.g. 0.5 yes and 0.96 no.
+                if (state.fullPathHash == 0 && state2.IsName(aniName) && state2.normalizedTime < 0.95f)
                 {
                     return true;
                 }

@@ -390,7 +390,7 @@ namespace ZenreLor
         string fullName = SKPath.persistentDataPath + "/" + fileName;
         if (File.Exists(fullName))
         {
-          ret.location = SKAssetsFileHeader._FileLocation._Location_Pakager;
+          ret.location = SKAssetsFileHeader._FileLocation._Location_OutSize;
         }
         else
         {

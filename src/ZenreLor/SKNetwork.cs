@@ -658,6 +658,7 @@ namespace ZenreLor
                         SKLog.LogError(ex.Message, SKLog.LogType.Network);
                     }
                 }
+                socketClient.Close();
             }
         }
 
@@ -670,6 +671,7 @@ namespace ZenreLor
             if (socket != null && socket.Connected)
             {
                 socket.Disconnect(true);
+                socket.Close();
             }
 
             mReceiveStream[0].Position = 0;
@@ -779,9 +781,10 @@ namespace ZenreLor
                             }
                             catch(Exception e)
                             {
-                                // Only Position is rewound here. The loop is still re-armed below,
-                                // so one failing chunk does not stop receiving.
+                                // The buffered bytes are dropped with the failing chunk. The loop is
+                                // still re-armed below, so one failing chunk does not stop receiving.
                                 mReceiveStream[curReceiveStreamIndex].Position = 0;
+                                mReceiveStream[curReceiveStreamIndex].SetLength(0);
                                 SKLog.LogError(e.Message, SKLog.LogType.Network);
                             }
 
@@ -828,7 +831,8 @@ namespace ZenreLor
             mReceiveStream[curReceiveStreamIndex].Position = 0;
             long length = mReceiveStream[curReceiveStreamIndex].Length;
 
-            while(true)
+            // Bytes fewer than a prefix, even at the start of a pass, are kept for the next chunk.
+            while(length - mReceiveStream[curReceiveStreamIndex].Position >= MessageLenthTypeLen)
             {
                 // The prefix width follows the static MessageLenthTypeLen, so both ends must
                 // agree. The prefix counts only the body after it, not itself.

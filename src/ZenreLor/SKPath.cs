@@ -33,8 +33,8 @@ namespace ZenreLor
             //-----------------------
             if(SKPlatform.isEditorMode)
             {
-                // The whole file text becomes the path, including any trailing newline.
-                persistentDataPath = File.ReadAllText(settingSavePath);
+                // The file text becomes the path, without the newline that ends the line.
+                persistentDataPath = File.ReadAllText(settingSavePath).TrimEnd('\r', '\n');
                 SKLog.Log("项目目录: " + persistentDataPath, SKLog.LogType.Game);
             }
             else

@@ -59,7 +59,8 @@ namespace UnityEngine
 			foreach (Camera c in cameras) if (c && c.isActiveAndEnabled) c.Render();
 			GUILayout.drawn.Clear();
 			Send("OnGUI");
-			foreach (Object o in sDestroy.ToArray()) Object.DestroyImmediate(o);
+			// What an OnDestroy destroys in turn is destroyed at the same end of the frame.
+			for (int i = 0; i < sDestroy.Count; i++) Object.DestroyImmediate(sDestroy[i]);
 			sDestroy.Clear();
 		}
 

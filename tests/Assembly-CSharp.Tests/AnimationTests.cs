@@ -76,11 +76,11 @@ public class AnimationTests : GameTest
 		Assert.Equal(1f, ska.getAniLength("attack"));
 		Assert.Equal(0f, ska.getAniLength("idle"));
 		Assert.False(ska.getAniLoop("attack"));
-		Assert.False(ska.isPlaying("attack"));
-		PlayerLoop.RunFrame(0.5f);
-		Assert.False(ska.isPlaying("attack"));
+		Assert.True(ska.isPlaying("attack"));
 		PlayerLoop.RunFrame(0.5f);
 		Assert.True(ska.isPlaying("attack"));
+		PlayerLoop.RunFrame(0.5f);
+		Assert.False(ska.isPlaying("attack"));
 
 		animator.CrossFade("idle", 0.5f);
 		Assert.True(ska.isPlaying("idle"));

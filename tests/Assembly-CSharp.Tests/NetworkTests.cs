@@ -92,7 +92,12 @@ end";
 		byte[] whole = Frame(2, 300, "one"), split = Frame(2, 2, "two");
 		s.Write(whole.Concat(split.Take(3)).ToArray());
 		Thread.Sleep(100);
-		s.Write(split.Skip(3).Concat(Frame(2, 3, "three")).Concat(Frame(2, 4, "")).ToArray());
+		s.Write(split.Skip(3).Concat(Frame(2, 3, "three")).ToArray());
+		Thread.Sleep(100);
+		// A chunk shorter than the prefix is kept until the rest of the message arrives.
+		s.Write(Frame(2, 4, "").Take(1).ToArray());
+		Thread.Sleep(100);
+		s.Write(Frame(2, 4, "").Skip(1).ToArray());
 		Thread.Sleep(100);
 		Assert.Equal("ok;1:welcome;", Lua("log"));
 		RunUntil(() => ((string)Lua("log")).EndsWith("4:;"));
@@ -134,6 +139,24 @@ end";
 		Assert.Throws<IOException>(() => again.GetStream().Read(new byte[1], 0, 1));
 		RunUntil(() => false, 10);
 		Assert.DoesNotContain("error", (string)Lua("log"));
+		server.Stop();
+	}
+
+	// A socket's own handler reads the values of a message as the server wrote them, high byte first.
+	[Fact]
+	public void AHandlerReadsTheValuesOfAMessage()
+	{
+		TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+		server.Start();
+		SKNetwork_Socket socket = new SKNetwork_Socket();
+		object[] got = null;
+		socket.mReceivedCall = (r, size) => got = new object[] { size, r.readDouble(), r.readInt() };
+		socket.connection("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+		TcpClient peer = server.AcceptTcpClient();
+		peer.GetStream().Write(new byte[] { 0, 12 }.Concat(BitConverter.GetBytes(2.5).Reverse()).Concat(BitConverter.GetBytes(-7).Reverse()).ToArray());
+		for (int i = 0; i < 200 && got == null; i++) Thread.Sleep(10);
+		Assert.Equal(new object[] { 12, 2.5, -7 }, got);
+		socket.closeNet();
 		server.Stop();
 	}
 

@@ -128,9 +128,9 @@ public class ScriptBindingTests : GameTest
 			return q, ska:getAniLength('attack'), ska:animationExist('fly'), ska:getBone('root'), skb:getAniLength('attack'), skb:isPlaying('attack')
 		end")[0];
 		object[] r = start.call(anim, animator);
-		Assert.Equal(new object[] { anim["idle"], 1.0, false, model.transform.GetChild(0), 1.0, false }, r);
+		Assert.Equal(new object[] { anim["idle"], 1.0, false, model.transform.GetChild(0), 1.0, true }, r);
 		Assert.Equal((2f, 0.5f), (anim["idle"].speed, anim["attack"].speed));
 		for (int i = 0; i < 4; i++) PlayerLoop.RunFrame(0.5f);
-		Assert.Equal(new object[] { true, false, true }, Run("return ska:isPlaying('idle'), ska:isPlaying('attack'), skb:isPlaying('attack')"));
+		Assert.Equal(new object[] { true, false, false }, Run("return ska:isPlaying('idle'), ska:isPlaying('attack'), skb:isPlaying('attack')"));
 	}
 }

@@ -56,6 +56,21 @@ public class StartTests : GameTest
 		Assert.DoesNotContain(logs, l => l.StartsWith("Exception"));
 	}
 
+	// In the editor the save folder is the settings file's text, saved as editors do with a newline.
+	[Fact]
+	public void EditorStartTakesItsFolderFromTheSettingsFile()
+	{
+		string project = Path.Combine(temp, "project");
+		Directory.CreateDirectory(project + "/Scripts");
+		File.WriteAllText(project + "/Scripts/main.lua", Main);
+		SKPath.settingSavePath = Path.Combine(temp, "FrameworkProjectDataDir");
+		File.WriteAllText(SKPath.settingSavePath, project + "\n");
+		SKPlatform.isEditorMode = true;
+		try { Start(null); } finally { SKPlatform.isEditorMode = false; }
+		Assert.Equal(project, SKPath.persistentDataPath);
+		Assert.Contains("Log msg SKApp start", logs);
+	}
+
 	[Fact]
 	public void LifecycleFromEngineAndScripts()
 	{
