@@ -154,7 +154,7 @@ end";
 		socket.connection("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
 		TcpClient peer = server.AcceptTcpClient();
 		peer.GetStream().Write(new byte[] { 0, 12 }.Concat(BitConverter.GetBytes(2.5).Reverse()).Concat(BitConverter.GetBytes(-7).Reverse()).ToArray());
-		for (int i = 0; i < 200 && got == null; i++) Thread.Sleep(10);
+		RunUntil(() => got != null, 200);
 		Assert.Equal(new object[] { 12, 2.5, -7 }, got);
 		socket.closeNet();
 		server.Stop();
